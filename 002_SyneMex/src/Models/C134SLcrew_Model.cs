@@ -739,7 +739,7 @@ namespace SyneMex.Models
             double result = this.s5;
             if (this.s20 == 1)
             {
-                refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                refprop traobj = new refprop();
                 traobj.mainDirectory = this.refpropMainDic;
                 String mediaName_Local = GlobalConst.getMediaName(this.s13);
                 double dj1 = traobj.Pressure(mediaName_Local, "Tvap", "SI", result + 273.15);
@@ -764,7 +764,7 @@ namespace SyneMex.Models
             double result = this.s10;
             if (this.s20 == 1)
             {
-                refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                refprop traobj = new refprop();
                 traobj.mainDirectory = this.refpropMainDic;
                 String mediaName_Local = GlobalConst.getMediaName(this.s13);
                 double dj1 = traobj.Pressure(mediaName_Local, "Tvap", "SI", result + 273.15);
@@ -803,7 +803,7 @@ namespace SyneMex.Models
             if (isJ39 == 0) getJ39();
             if (isJ40 == 0) getJ40();
             String s = "";
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
 
@@ -892,7 +892,7 @@ namespace SyneMex.Models
         public int getJ01()
         {
             if (isJ01 == 1) return 1;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             if (s7 == 'N')
@@ -977,7 +977,7 @@ namespace SyneMex.Models
         public int getJ3()
         {
             if (isJ3 == 1) return 1;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double p = traobj.Pressure(mediaName_Local, "Tvap", "SI", s5 + 273.15);
@@ -991,7 +991,7 @@ namespace SyneMex.Models
         public int getJ4()
         {
             if (isJ4 == 1) return 1;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double p = traobj.Pressure(mediaName_Local, "Tvap", "SI", s10 + 273.15);
@@ -1013,7 +1013,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ8 == 0) getJ8();
             if (isJ10 == 0) getJ10();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double h3_is = 0;
@@ -1053,7 +1053,7 @@ namespace SyneMex.Models
             if (isJ6 == 1) return 1;
             if (isJ4 == 0) getJ4();
             if (isJ24 == 0) getJ24();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double nv0 = 0;
@@ -1110,7 +1110,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ10 == 0) getJ10();
             if (isJ40 == 0) getJ40();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double h9 = 0.0;
@@ -1209,7 +1209,7 @@ namespace SyneMex.Models
         {
             if (isJ10 == 1) return 1;
             if (isJ3 == 0) getJ3();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             J10 = traobj.Temperature(mediaName_Local, "Pliq", "SI", J3 / 10) - 273.15;
@@ -1418,7 +1418,7 @@ namespace SyneMex.Models
         public int getJ28()
         {
             if (isJ28 == 1) return 1;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double k = 0;
@@ -1440,7 +1440,7 @@ namespace SyneMex.Models
         public int getJ29()
         {
             if (isJ29 == 1) return 1;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             if (isJ01 == 0) getJ01();
@@ -1543,7 +1543,7 @@ namespace SyneMex.Models
             if (isJ32 == 0) getJ32();
             if (isJ9 == 0) getJ9();
             if (isJ10 == 0) getJ10();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double h9 = 0.0;
@@ -1593,7 +1593,7 @@ namespace SyneMex.Models
             if (isJ3 == 0) getJ3();
             if (isJ4 == 0) getJ4();
             if (isJ10 == 0) getJ10();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double qq = 0;
@@ -1640,7 +1640,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ14 == 0) getJ14();
             if (isJ38 == 0) getJ38();
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             double qq = 0;
@@ -1674,7 +1674,7 @@ namespace SyneMex.Models
             if (isJ3 == 0) getJ3();
             if (isJ4 == 0) getJ4();
             double aq = 0;
-            refprop traobj = (refprop)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            refprop traobj = new refprop();
             traobj.mainDirectory = this.refpropMainDic;
             String mediaName_Local = GlobalConst.getMediaName(this.s13);
             if (S8 == 0)

@@ -1303,7 +1303,7 @@ namespace SyneMex.Models
             if (s20 == 1)
             {
 
-                dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic refprop = new dorefprop.refprop();
                 refprop.mainDirectory = refpropMainDic;
                 string mediaName = GlobalConst.getMediaName(s13);
                 dynamic dynRes;
@@ -1335,7 +1335,7 @@ namespace SyneMex.Models
             if (s20 == 1)
             {
 
-                dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic refprop = new dorefprop.refprop();
                 refprop.mainDirectory = refpropMainDic;
                 string mediaName = GlobalConst.getMediaName(s13);
                 dynamic dynRes;
@@ -1418,7 +1418,7 @@ namespace SyneMex.Models
             if (isJ40 == 0)
                 getJ40();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double h1_Ok = 0;
@@ -1546,7 +1546,7 @@ namespace SyneMex.Models
                 return 1;
             }
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double h_3 = 0;
@@ -1703,7 +1703,7 @@ namespace SyneMex.Models
             {
                 return 1;
             }
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             dynamic dynRes = refprop.Pressure(ref mediaName, "Tvap", "SI", s5 + 273.15);
@@ -1722,7 +1722,7 @@ namespace SyneMex.Models
             {
                 return 1;
             }
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             dynamic dynRes = refprop.Pressure(ref mediaName, "Tvap", "SI", s10 + 273.15);
@@ -1763,7 +1763,7 @@ namespace SyneMex.Models
                 getJ10();
 
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double h_2 = 0;
@@ -1826,7 +1826,7 @@ namespace SyneMex.Models
             if (isJ24 == 0)
                 getJ24();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double v_1 = 0;
@@ -1918,7 +1918,7 @@ namespace SyneMex.Models
             if (isJ40 == 0)
                 getJ40();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
 
@@ -2062,7 +2062,7 @@ namespace SyneMex.Models
             }
             if (isJ3 == 0)
                 getJ3();
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -2464,7 +2464,7 @@ namespace SyneMex.Models
             {
                 return 1;
             }
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             string k;
@@ -2498,7 +2498,7 @@ namespace SyneMex.Models
                 return 1;
             }
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -2714,7 +2714,7 @@ namespace SyneMex.Models
                 getJ10();
 
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -2803,7 +2803,7 @@ namespace SyneMex.Models
             if (isJ10 == 0)
                 getJ10();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double Qv = 0;
@@ -2877,7 +2877,7 @@ namespace SyneMex.Models
             if (isJ38 == 0)
                 getJ38();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double P4 = 0;
@@ -2929,7 +2929,7 @@ namespace SyneMex.Models
             if (isJ4 == 0)
                 getJ4();
 
-            dynamic refprop = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic refprop = new dorefprop.refprop();
             refprop.mainDirectory = refpropMainDic;
             string mediaName = GlobalConst.getMediaName(s13);
             double h2_Tmp = 0;

@@ -811,8 +811,7 @@ namespace SyneMex.Models
             // 饱和
             if (s20 == 1)
             {
-                Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-                dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+                dorefprop.refprop c_refprop = new dorefprop.refprop();
                 c_refprop.mainDirectory = refpropMainDic;
 
                 string mediaName = GlobalConst.getMediaName(s13);
@@ -839,8 +838,7 @@ namespace SyneMex.Models
             // 饱和
             if (s20 == 1)
             {
-                Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-                dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+                dorefprop.refprop c_refprop = new dorefprop.refprop();
                 c_refprop.mainDirectory = refpropMainDic;
 
                 string mediaName = GlobalConst.getMediaName(s13);
@@ -886,8 +884,7 @@ namespace SyneMex.Models
             if (this.isJ39 == 0) this.getJ39();
 
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -944,8 +941,7 @@ namespace SyneMex.Models
             if (this.isJ39 == 0) this.getJ39();
 
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1011,8 +1007,7 @@ namespace SyneMex.Models
         {
             if (this.isJ3 == 1) return 1;//如果计算过 直接返回结果
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1030,8 +1025,7 @@ namespace SyneMex.Models
         {
             if (this.isJ4 == 1) return 1;//如果计算过 直接返回结果
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1055,8 +1049,7 @@ namespace SyneMex.Models
             if (this.isJ6 == 0) this.getJ6();
             if (this.isJ10 == 0) this.getJ10();
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1098,8 +1091,7 @@ namespace SyneMex.Models
             if (this.isJ4 == 0) this.getJ4();
             if (this.isJ24 == 0) this.getJ24();
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1146,8 +1138,7 @@ namespace SyneMex.Models
 
             if (this.isJ3 == 0) this.getJ3();
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1262,8 +1253,7 @@ namespace SyneMex.Models
             if (this.isJ3 == 0) this.getJ3();
             if (this.isJ6 == 0) this.getJ6();
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1300,8 +1290,7 @@ namespace SyneMex.Models
 
             string csvMedia = s13;
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);
@@ -1346,8 +1335,7 @@ namespace SyneMex.Models
 
             string csvMedia = s13;
 
-            Type refppropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            dorefprop.refprop c_refprop = (dorefprop.refprop)Activator.CreateInstance(refppropType);
+            dorefprop.refprop c_refprop = new dorefprop.refprop();
             c_refprop.mainDirectory = refpropMainDic;
 
             string mediaName = GlobalConst.getMediaName(s13);

@@ -713,8 +713,7 @@ namespace SyneMex.Models
                 this.getJ39();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
             rp.mainDirectory = this.refpropMainDic;
 
             string media = GlobalConst.getMediaName(this.s13);
@@ -770,8 +769,7 @@ namespace SyneMex.Models
                 this.getJ39();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
             rp.mainDirectory = this.refpropMainDic;
 
             string media = SyneMex.Common.GlobalConst.getMediaName(this.s13);
@@ -839,8 +837,7 @@ namespace SyneMex.Models
             }
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
 
             rp.mainDirectory = this.refpropMainDic;
             string media = SyneMex.Common.GlobalConst.getMediaName(s13);
@@ -861,8 +858,7 @@ namespace SyneMex.Models
             }
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
 
             rp.mainDirectory = this.refpropMainDic;
             string media = SyneMex.Common.GlobalConst.getMediaName(this.s13);
@@ -889,8 +885,7 @@ namespace SyneMex.Models
                 this.getJ6();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
             rp.mainDirectory = this.refpropMainDic;
             string media = GlobalConst.getMediaName(this.s13);
             double hEI = 0;
@@ -945,8 +940,7 @@ namespace SyneMex.Models
                 this.getJ24();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
 
             rp.mainDirectory = this.refpropMainDic;
             string media = SyneMex.Common.GlobalConst.getMediaName(this.s13);
@@ -1111,8 +1105,7 @@ namespace SyneMex.Models
                 this.getJ22();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
             rp.mainDirectory = this.refpropMainDic;
             string media = GlobalConst.getMediaName(this.s13);
 
@@ -1163,8 +1156,7 @@ namespace SyneMex.Models
                 this.getJ38();
 
             dorefprop.refprop rp;
-            Type refpropType = Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC"));
-            rp = (dorefprop.refprop)Activator.CreateInstance(refpropType);
+            rp = new dorefprop.refprop();
             rp.mainDirectory = this.refpropMainDic;
             string media = GlobalConst.getMediaName(this.s13);
             double SW5LN_P1 = 0;

@@ -755,8 +755,7 @@ namespace SyneMex.Models
             double dResult = s5;
             if (s20 == 1)
             {
-                dynamic LibKit = Activator.CreateInstance(
-                                     Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic LibKit = new dorefprop.refprop();
                 LibKit.mainDirectory = this.refpropMainDic;
                 string strMediaName = GlobalConst.getMediaName(s13);
                 double dresult1, dresult2;
@@ -783,8 +782,7 @@ namespace SyneMex.Models
             double dResult = s10;
             if (s20 == 1)
             {
-                dynamic LibKit = Activator.CreateInstance(
-                                     Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic LibKit = new dorefprop.refprop();
                 LibKit.mainDirectory = this.refpropMainDic;
                 string strMediaName = GlobalConst.getMediaName(s13);
                 double dresult1, dresult2;
@@ -826,8 +824,7 @@ namespace SyneMex.Models
             if (isJ4 == 0) getJ4();
             if (isJ6 == 0) getJ6();
             if (isJ39 == 0) getJ39();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double hi, hvo, h2, v1;
@@ -871,8 +868,7 @@ namespace SyneMex.Models
             if (isJ3 == 0) getJ3();
             if (isJ4 == 0) getJ4();
             if (isJ39 == 0) getJ39();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             // This local s1 is an entropy and hides the S1 field inside this method.
@@ -928,8 +924,7 @@ namespace SyneMex.Models
         public int getJ3()
         {
             if (isJ3 == 1) return 1;
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double dresult1;
@@ -947,8 +942,7 @@ namespace SyneMex.Models
         public int getJ4()
         {
             if (isJ4 == 1) return 1;
-            dynamic LibKit = Activator.CreateInstance(
-                     Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double dresult1;
@@ -969,8 +963,7 @@ namespace SyneMex.Models
             if (isJ4 == 0) getJ4();
             if (isJ6 == 0) getJ6();
             if (isJ10 == 0) getJ10();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double h1 = 0, h2;
@@ -997,8 +990,7 @@ namespace SyneMex.Models
             if (isJ6 == 1) return 1;
             if (isJ4 == 0) getJ4();
             if (isJ24 == 0) getJ24();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double dresult1;
@@ -1038,8 +1030,7 @@ namespace SyneMex.Models
         {
             if (isJ10 == 1) return 1;
             if (isJ3 == 0) getJ3();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             J10 = LibKit.Temperature(strMediaName, "Pliq", "SI", J3 / 10) - 273.15;
@@ -1156,8 +1147,7 @@ namespace SyneMex.Models
             if (isJ01 == 0) getJ01();
             if (isJ3 == 0) getJ3();
             if (isJ6 == 0) getJ6();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             // Only a discharge temperature above 100 gives a load: the enthalpy between J01 and
@@ -1186,8 +1176,7 @@ namespace SyneMex.Models
             if (isJ4 == 0) getJ4();
             if (isJ10 == 0) getJ10();
             if (isJ22 == 0) getJ22();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double mixQ1 = 0;
@@ -1222,8 +1211,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ14 == 0) getJ14();
             if (isJ38 == 0) getJ38();
-            dynamic LibKit = Activator.CreateInstance(
-                                 Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic LibKit = new dorefprop.refprop();
             LibKit.mainDirectory = this.refpropMainDic;
             string strMediaName = GlobalConst.getMediaName(s13);
             double mixP1 = 0;

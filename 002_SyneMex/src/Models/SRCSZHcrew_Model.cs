@@ -1013,7 +1013,7 @@ namespace SyneMex.Models
             tempS5 = s5;
             if (s20 == 1)
             {
-                dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic rp1 = new dorefprop.refprop();
                 rp1.mainDirectory = refpropMainDic;
                 String mediaType = GlobalConst.getMediaName(s13);
 
@@ -1043,7 +1043,7 @@ namespace SyneMex.Models
             // is, those with a temperature glide.
             if (s20 == 1)
             {
-                dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+                dynamic rp1 = new dorefprop.refprop();
                 rp1.mainDirectory = refpropMainDic;
                 String mediaType = GlobalConst.getMediaName(s13);
 
@@ -1082,7 +1082,7 @@ namespace SyneMex.Models
             if (isJ39 == 0) getJ39();
             if (isJ40 == 0) getJ40();
             String krif;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double had = 0; double hd = 0; double sv = 0;
@@ -1158,7 +1158,7 @@ namespace SyneMex.Models
         public int getJ01()
         {
             if (isJ01 == 1) return 1;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             if (s7 == 'N')
@@ -1242,7 +1242,7 @@ namespace SyneMex.Models
         public int getJ3()
         {
             if (isJ3 == 1) return 1;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double pd0 = rp1.Pressure(mediaType, "Tvap", "SI", s5 + 273.15);
@@ -1256,7 +1256,7 @@ namespace SyneMex.Models
         public int getJ4()
         {
             if (isJ4 == 1) return 1;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double pd0 = rp1.Pressure(mediaType, "Tvap", "SI", s10 + 273.15);
@@ -1274,7 +1274,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ8 == 0) getJ8();
             if (isJ10 == 0) getJ10();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double g3;
@@ -1318,7 +1318,7 @@ namespace SyneMex.Models
             if (isJ6 == 1) return 1;
             if (isJ4 == 0) getJ4();
             if (isJ24 == 0) getJ24();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double v3 = 0;
@@ -1361,7 +1361,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ10 == 0) getJ10();
             if (isJ40 == 0) getJ40();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double g3 = 0;
@@ -1468,7 +1468,7 @@ namespace SyneMex.Models
         {
             if (isJ10 == 1) return 1;
             if (isJ3 == 0) getJ3();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double g9 = rp1.Temperature(mediaType, "Pliq", "SI", J3 / 10) - 273.15;
@@ -1635,7 +1635,7 @@ namespace SyneMex.Models
         public int getJ28()
         {
             if (isJ28 == 1) return 1;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             String k = xmlReader.getProductAttribute(productType + "/Product", s1, "k");
@@ -1651,7 +1651,7 @@ namespace SyneMex.Models
         public int getJ29()
         {
             if (isJ29 == 1) return 1;
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             if (isJ01 == 0) getJ01();
@@ -1755,7 +1755,7 @@ namespace SyneMex.Models
             if (isJ32 == 0) getJ32();
             if (isJ9 == 0) getJ9();
             if (isJ10 == 0) getJ10();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double xd0 = 0.0F;
@@ -1798,7 +1798,7 @@ namespace SyneMex.Models
             if (isJ3 == 0) getJ3();
             if (isJ4 == 0) getJ4();
             if (isJ10 == 0) getJ10();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double rqga = 0;
@@ -1840,7 +1840,7 @@ namespace SyneMex.Models
             if (isJ6 == 0) getJ6();
             if (isJ14 == 0) getJ14();
             if (isJ38 == 0) getJ38();
-            dynamic rp1 = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp1 = new dorefprop.refprop();
             rp1.mainDirectory = refpropMainDic;
             String mediaType = GlobalConst.getMediaName(s13);
             double rqla = 0;
@@ -1879,7 +1879,7 @@ namespace SyneMex.Models
             if (isJ3 == 0) getJ3();
             if (isJ4 == 0) getJ4();
             // 多变压缩因子
-            dynamic rp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E794917C-C1C1-4DC5-BE1B-66B0B533BEAC")));
+            dynamic rp = new dorefprop.refprop();
             rp.mainDirectory = refpropMainDic;
             String media = GlobalConst.getMediaName(s13);
             double resSE = 0;
