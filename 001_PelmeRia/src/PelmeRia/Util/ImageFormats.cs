@@ -1,0 +1,14 @@
+namespace PelmeRia.Util
+{
+    /// <summary>
+    /// 图片保存格式
+    /// </summary>
+    public enum ImageFormats
+    {
+        Bmp,
+        Jpg,
+        Png,
+        Gif,
+        Tif
+    }
+}
