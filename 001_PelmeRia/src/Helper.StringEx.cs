@@ -199,9 +199,7 @@ public static class ___Helper {
     {
         if (IsEmpty(target)) return string.Empty;
         if (IsEmpty(endSymbol)) return target.Substring(begin);//返回大于起始位置的所有内容
-        // The end marker is searched from index 0, not from begin; if it lies before begin, the
-        // length goes negative and Substring throws.
-        int index = target.IndexOf(endSymbol);
+        int index = target.IndexOf(endSymbol, begin);
         if (index == -1) return target.Substring(begin);//返回大于起始位置的所有内容
         if (containSymbol) return target.Substring(begin, index - begin + endSymbol.Length);
         return target.Substring(begin, index - begin);
@@ -353,9 +351,8 @@ public static class ___Helper {
     /// <returns></returns>
     public static DateTime ToTimestampTime(this int time)
     {
-        // This int overload multiplies by 10, not 10000, so it scales differently from the long
-        // overload; the product is computed in int and can overflow before widening.
-        long m = time * 10 + (timeStampbase - DateTime.MinValue).Ticks;
+        // Milliseconds, as in the long overload.
+        long m = time * 10000L + (timeStampbase - DateTime.MinValue).Ticks;
         return new DateTime(m);
     }
 
@@ -453,9 +450,9 @@ public static class ___Helper {
     /// <returns></returns>
     public static uint Next(this uint num, uint min = 0, uint max = 0)
     {
-        // Casting to int turns values above int.MaxValue negative, and a max of 0 is not
-        // int.MinValue, so it is used as the upper bound rather than num.
-        return (uint)Random((int)num, (int)min, (int)max);
+        // Casting to int turns values above int.MaxValue negative. A max of 0 means unset, so num
+        // is the upper bound, as in Random(int).
+        return (uint)Random((int)num, (int)min, max == 0 ? int.MinValue : (int)max);
     } 
     #endregion
 

@@ -14,5 +14,15 @@ namespace PelmeRia.Tests
             BC.Write(0x12345678, buffer);
             Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, buffer);
         }
+
+        [Fact]
+        public void ReplaceSymbolShortensInPlaceOrInANewArray()
+        {
+            Assert.Equal(new byte[] { 1, 8, 8, 8, 8, 4 }, BC.ReplaceSymbol(new byte[] { 1, 2, 3, 2, 3, 4 }, new byte[] { 2, 3 }, new byte[] { 8, 8 }));
+            // In place (AUTO, the result is shorter): the first 2 bytes hold the result; the bytes
+            // left over after the last match must not be matched again.
+            var inPlace = BC.ReplaceSymbol(new byte[] { 1, 1, 1 }, new byte[] { 1, 1 }, new byte[] { 9 });
+            Assert.Equal(new byte[] { 9, 1 }, inPlace.ToArray(0, 2));
+        }
     }
 }

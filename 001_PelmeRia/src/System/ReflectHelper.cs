@@ -58,8 +58,7 @@ namespace System
                         types[i] = GetRealType(param[i]);
                     }
                     var members = t.GetMembers(BindingFlags.CreateInstance | BindingFlags.Instance);
-                    // Always calls the first public constructor, whatever the argument types are.
-                    return t.GetConstructors()[0].Invoke(param);
+                    return t.GetConstructor(types).Invoke(param);
                 }
             }
             return null;
@@ -183,7 +182,6 @@ namespace System
         {
             // Expressions with the same text share an entry even when written in different places.
             var key = typeof(TObject).FullName + ":" + expression.ToString();
-            Console.WriteLine(key);
             if (!_cache.ContainsKey(key))
             {
                 var member = expression.Body;

@@ -159,8 +159,8 @@ namespace PelmeRia.Mapping
 
         static public object GetValue<TModel, TValue>(object obj, Expression<Func<TModel, TValue>> expression)
         {
-            var pro= ReflectHelper.CreatePropertyInfo(expression).FirstOrDefault().Value;
-            return GetValue(obj, pro);
+            var pro= ReflectHelper.CreatePropertyInfo(expression).FirstOrDefault();
+            return GetValue(obj, pro.Value, new ProName(pro.Key));
         }
 
         static private object GetValue(object obj, IPropertyInfo pro, ProName proName)
@@ -176,7 +176,7 @@ namespace PelmeRia.Mapping
             // A null intermediate object yields null instead of throwing.
             if (objTmp != null)
             {
-               return  GetValue(objTmp, proInfos[proName.Parent], new ProName(proName.Name));
+               return  GetValue(objTmp, pro, new ProName(proName.Name));
             }
             return null;
         }

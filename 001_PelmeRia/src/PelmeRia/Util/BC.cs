@@ -1917,7 +1917,7 @@ namespace PelmeRia.Util
                 // length). AUTO edits in place only when that is shorter, meaning the replacement
                 // is shorter than the symbol, and builds a new array otherwise. For example,
                 // {1,2,3,2,3,4} with symbol {2,3} and replacement {9} gives 6 - 4 + 2 = 4 bytes,
-                // {1,9,9,4}.
+                // {1,9,9,4}, at the start of the same array.
                 if (buffer.Length - symbol.Length * symbolCount + replacment.Length * symbolCount < buffer.Length)
                     createNewArray = CreateNewArrayFlag.FALSE;
                 else
@@ -1971,14 +1971,15 @@ namespace PelmeRia.Util
             else
             {
                 // In place, each match is closed up by shifting the rest of the range left over
-                // it. The array keeps its length, so the shortened content is not marked by the
-                // array itself.
+                // it, and the end of the range moves left with it. The array keeps its length, so
+                // the shortened content is not marked by the array itself.
                 index2 = BC.FindSymbol(buffer, symbol, dataStart, dataEnd);
                 start = dataEnd;
                 while (index2 != -1)
                 {
                     Array.Copy(buffer, index2 + symbol.Length, buffer, index2 + replacment.Length, start - index2 - symbol.Length);
                     Array.Copy(replacment, 0, buffer, index2, replacment.Length);
+                    start -= symbol.Length - replacment.Length;
                     index2 = BC.FindSymbol(buffer, symbol, index2 + replacment.Length, start);
                 }
                 return buffer;

@@ -344,6 +344,8 @@ namespace PelmeRia.Util
         /// </summary>
         static StringHelper()
         {
+            // "&" comes first, so the escapes written by the later keys are not escaped again.
+            htmlEscape1["&"] = "&#38;";
             htmlEscape1["¡"] = "&iexcl;";
             htmlEscape1["Á"] = "á";
             htmlEscape1["&Aacute;"] = "&aacute;";
@@ -371,7 +373,7 @@ namespace PelmeRia.Util
             htmlEscape1["©"] = "&copy;";
             htmlEscape1["É"] = "é";
             htmlEscape1["&Eacute;"] = "&eacute;";
-            htmlEscape1["a"] = "&ordf;";
+            htmlEscape1["ª"] = "&ordf;";
             htmlEscape1["Ê"] = "ê";
             htmlEscape1["&Ecirc;"] = "&ecirc;";
             htmlEscape1["«"] = "&laquo;";
@@ -395,10 +397,10 @@ namespace PelmeRia.Util
             htmlEscape1["±"] = "&plusmn;";
             htmlEscape1["Ñ"] = "ñ";
             htmlEscape1["&Ntilde;"] = "&ntilde;";
-            htmlEscape1["2"] = "&sup2;";
+            htmlEscape1["²"] = "&sup2;";
             htmlEscape1["Ò"] = "ò";
             htmlEscape1["&Ograve;"] = "&ograve;";
-            htmlEscape1["3"] = "&sup3;";
+            htmlEscape1["³"] = "&sup3;";
             htmlEscape1["Ó"] = "ó";
             htmlEscape1["&Oacute;"] = "&oacute;";
             htmlEscape1["′"] = "&acute;";
@@ -417,10 +419,10 @@ namespace PelmeRia.Util
             htmlEscape1["¸"] = "&cedil;";
             htmlEscape1["Ø"] = "ø";
             htmlEscape1["&Oslash;"] = "&oslash;";
-            htmlEscape1["1"] = "&sup1;";
+            htmlEscape1["¹"] = "&sup1;";
             htmlEscape1["Ù"] = "ù";
             htmlEscape1["&Ugrave;"] = "&ugrave;";
-            htmlEscape1["o"] = "&ordm;";
+            htmlEscape1["º"] = "&ordm;";
             htmlEscape1["Ú"] = "ú";
             htmlEscape1["&Uacute;"] = "&uacute;";
             htmlEscape1["»"] = "&raquo;";
@@ -697,8 +699,8 @@ namespace PelmeRia.Util
         {
             string _result = html;
             // This runs the same chained replacement as HtmlEscapeToNormal, but with the
-            // character-to-escape table. Because "&" is itself a key, an escape created by an
-            // earlier key can be altered again if "&" is reached later.
+            // character-to-escape table. "&" is its first key, so escapes created by later keys
+            // are left alone.
             foreach (string var in htmlEscape1.Keys)
             {
                 if (!_result.Contains(var)) continue;
@@ -985,9 +987,9 @@ namespace PelmeRia.Util
         {
             // A name is one surname from the list plus two separate characters from lastNames.
             // Each of the two characters is picked on its own, so they can repeat.
-            return _crabofirstName[___Helper.Next(0, 0, _crabofirstName.Length - 1)]
-                 + lastNames[___Helper.Next(0, 0, lastNames.Length - 1)]
-                 + lastNames[___Helper.Next(0, 0, lastNames.Length - 1)];
+            return _crabofirstName[___Helper.Next(0, 0, _crabofirstName.Length)]
+                 + lastNames[___Helper.Next(0, 0, lastNames.Length)]
+                 + lastNames[___Helper.Next(0, 0, lastNames.Length)];
         }
 
 
@@ -1034,9 +1036,9 @@ namespace PelmeRia.Util
             char[] outs = new char[count];
             for (int i = 0; i < count; i++)
             {
-                // The upper bound is the last index of the pool. The same pattern is used in
-                // GenNumber and GenEngishCharsNumber.
-                outs[i] = enchars[___Helper.Next(0, 0, enchars.Length - 1)];
+                // Next excludes its upper bound, so the pool's length lets its last character be
+                // picked too. The same pattern is used in GenNumber and GenEngishCharsNumber.
+                outs[i] = enchars[___Helper.Next(0, 0, enchars.Length)];
             }
             return new string(outs);
         }
@@ -1052,7 +1054,7 @@ namespace PelmeRia.Util
             char[] outs = new char[count];
             for (int i = 0; i < count; i++)
             {
-                outs[i] = nums[___Helper.Next(0, 0, nums.Length - 1)];
+                outs[i] = nums[___Helper.Next(0, 0, nums.Length)];
             }
             return new string(outs);
         }
@@ -1067,7 +1069,7 @@ namespace PelmeRia.Util
             char[] outs = new char[count];
             for (int i = 0; i < count; i++)
             {
-                outs[i] = enpwds[___Helper.Next(0, 0, enpwds.Length - 1)];
+                outs[i] = enpwds[___Helper.Next(0, 0, enpwds.Length)];
             }
             return new string(outs);
         }
@@ -1079,7 +1081,7 @@ namespace PelmeRia.Util
         public static string GenMobileNumber()
         {
             // This is "13" plus one digit plus 8 digits, which gives 11 digits in all.
-            string res = "13" + ___Helper.Next(0, 0, 9) + GenNumber(8);
+            string res = "13" + ___Helper.Next(0, 0, 10) + GenNumber(8);
             return res;
         }
 
@@ -1093,10 +1095,10 @@ namespace PelmeRia.Util
             // 3-digit sequence, which makes 17 characters. For example, 350201 + 19 + 85 + 07 + 14
             // + 123 gives "35020119850714123". The check character then makes 18.
             string strPinCode = String.Format("{0}19{1}{2:00}{3:00}{4:000}",
-                                     _crabodistrict[___Helper.Next(0, 0, 8)],
+                                     _crabodistrict[___Helper.Next(0, 0, 9)],
                                      ___Helper.Next(0, 50, 92),  //50-92
-                                     ___Helper.Next(0, 1, 12),
-                                     ___Helper.Next(0, 1, 30),
+                                     ___Helper.Next(0, 1, 13),
+                                     ___Helper.Next(0, 1, 31),
                                      ___Helper.Next(0, 1, 600));
             char[] strArray = strPinCode.ToCharArray();
             int iSum = 0;
