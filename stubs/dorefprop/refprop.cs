@@ -200,7 +200,7 @@ namespace dorefprop
             kappa = 0.37464 + 1.54226 * w - 0.26992 * w * w;
             ac = 0.45723553 * R * R * tc * tc / pc;
             b = 0.07779607 * R * tc / pc;
-            State liq = SaturatedAtT(Math.Min(T0, 0.9 * tc), false); // raw values while hRef = sRef = 0
+            State liq = SaturatedAtT(Math.Min(T0, 0.9 * tc), false); // raw values while hRef = sRef = 0; 0.9 Tc only for a Tc below 0 °C
             hRef = (liq.H - 200) * M;
             sRef = (liq.S - 1) * M;
         }
@@ -267,23 +267,29 @@ namespace dorefprop
             return new State { T = t, P = p / 1e6, H = (h - hRef) / M + 200, S = (s - sRef) / M + 1, V = z * R * t / p * 1000 / M };
         }
 
-        /// <summary>Saturation pressure [Pa] at T with the liquid and vapour roots (Newton on ln P until the fugacities match).</summary>
+        /// <summary>Saturation pressure [Pa] at T with the liquid and vapour roots: Newton on ln P until the
+        /// fugacities match, kept within the bounds the tries so far give (bisection when it steps out).</summary>
         private double Saturation(double t, out double zl, out double zv)
         {
             if (!(t > 0 && t < tc)) throw new ArgumentException("refprop: no saturation at T = " + t + " K (critical point " + tc + " K)", "value1");
             double a, da;
             Attraction(t, out a, out da);
-            double p = pc * Math.Exp(5.373 * (1 + w) * (1 - tc / t)); // Wilson's estimate
+            double p = pc * Math.Exp(5.373 * (1 + w) * (1 - tc / t)), lo = 0, hi = double.PositiveInfinity; // Wilson's estimate
             for (int i = 0; i < 300; i++)
             {
                 double A = a * p / (R * R * t * t), B = b * p / (R * t);
                 List<double> z = Roots(A, B);
                 zl = z[0]; zv = z[z.Count - 1];
-                if (z.Count == 1) { p *= zl < 3.95 * B ? 0.8 : 1.25; continue; } // only one phase exists at this P
-                double step = (LnPhi(zl, A, B) - LnPhi(zv, A, B)) / (zl - zv);
-                step = Math.Max(-0.5, Math.Min(0.5, step));
-                p *= Math.Exp(-step);
-                if (Math.Abs(step) < 1e-11) return p;
+                if (z.Count == 1) { if (zl < 3.9514 * B) hi = p; else lo = p; } // only liquid (below the critical volume) or only vapour
+                else
+                {
+                    double f = LnPhi(zl, A, B) - LnPhi(zv, A, B);
+                    if (f > 0) lo = p; else hi = p;
+                    double next = p * Math.Exp(-Math.Max(-0.5, Math.Min(0.5, f / (zl - zv))));
+                    if (Math.Abs(next / p - 1) < 1e-11 || hi / lo - 1 < 1e-12) return p;
+                    if (next > lo && next < hi) { p = next; continue; }
+                }
+                p = lo == 0 ? p * 0.8 : double.IsInfinity(hi) ? p * 1.25 : Math.Sqrt(lo * hi);
             }
             throw new ArgumentException("refprop: saturation at T = " + t + " K did not converge", "value1");
         }
