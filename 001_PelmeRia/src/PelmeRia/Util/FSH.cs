@@ -70,7 +70,7 @@ namespace PelmeRia.Util
         /// <returns></returns>
         public static string ShowFolderSelector(string caption, string defaultFolder, string key)
         {
-            FolderBroswer fd = new FolderBroswer();
+            FolderBrowserDialog fd = new FolderBrowserDialog();
             // Remembering is on only when no default folder is given. An explicit default always
             // wins and is never saved.
             bool rememberDir = defaultFolder == null || defaultFolder == string.Empty;
@@ -139,7 +139,7 @@ namespace PelmeRia.Util
         /// <returns></returns>
         public static string GetPath(string path, params string[] paths)
         {
-            return PelmeRia.Util.___Helper.GetPath(path, paths);
+            return ___Helper.GetPath(path, paths);
         }
 
         /// <summary> 拷贝文件夹，和子文件夹</summary>
@@ -848,7 +848,7 @@ namespace PelmeRia.Util
         /// <returns>字节集合</returns>
         public static byte[] ReadAllBytes(string fileName)
         {
-            return PelmeRia.Util.___Helper.ReadBytes(fileName);
+            return ___Helper.ReadBytes(fileName);
         }
         #endregion
 
