@@ -11,6 +11,42 @@ namespace PelmeRia.Tests
     public class CollectionsTests
     {
         [Fact]
+        public void UsableCollectionKeepsTheMostUsedAndReportsTheDropped()
+        {
+            var coll = new UsableCollection<int, string>(3);
+            var dropped = new List<string>();
+            coll.ItemUnusable += (sender, value) => dropped.Add(value);
+            for (int k = 1; k <= 4; k++)
+                coll.Add(k, "v" + k);
+            Assert.Equal(3, coll.Count);
+            Assert.True(coll.Contains(4));
+
+            // Used more than the least used entry, the waiting key 4 takes its place; 3 waits.
+            Assert.Equal("v4", coll.Get(4));
+            Assert.Equal("v4", coll.Get(4));
+            Assert.Equal(new[] { "v2", "v1", "v4" }, coll.ToArray());
+            Assert.Empty(dropped);
+
+            coll.Add(5, "v5");
+            Assert.Equal(new[] { "v3" }, dropped);
+            Assert.False(coll.Contains(3));
+        }
+
+        [Fact]
+        public void UsableCollectionReAddOfTheWaitingKeyCountsAsUse()
+        {
+            var coll = new UsableCollection<int, string>(1);
+            var dropped = new List<string>();
+            coll.ItemUnusable += (sender, value) => dropped.Add(value);
+            coll.Add(1, "a");
+            coll.Add(2, "b");
+            coll.Add(2, "b2");
+            Assert.Empty(dropped);
+            Assert.Equal(new[] { "b2" }, coll.ToArray());
+            Assert.True(coll.Contains(1));
+        }
+
+        [Fact]
         public async Task UsableCollectionTestMainRunsBothModes()
         {
             var oldIn = Console.In;

@@ -72,9 +72,7 @@ namespace PelmeRia.Collections
         {
             if (newObj != null)
             {
-                // Compares references after boxing, so value-type keys never match here and fall
-                // through to the dictionary lookup.
-                if ((object)key == (object)newObj.key)
+                if (key.Equals(newObj.key))
                 {
                     if (!replace) return;
 
@@ -82,6 +80,7 @@ namespace PelmeRia.Collections
                     // Bumping newObj's count may swap it into lst in place of lst[0], and lst[0]
                     // then becomes the waiting newObj.
                     SortUasbleLevel(newObj, true);
+                    return;
                 }
             }
             UsableObjet obj;
@@ -217,6 +216,15 @@ namespace PelmeRia.Collections
                 return;
             }
             UsableObjet item;
+            // Promotion of newObj: lst[0] leaves the dictionary and becomes the waiting entry.
+            // Its slot is overwritten by the shift below, which starts at startIndex 0.
+            if (tryRemove)
+            {
+                item = lst[0];
+                dic.Remove(item.key);
+                dic.Add(obj.key, obj);
+                newObj = item;
+            }
             if (position >= lst.Count)
             {
 
@@ -237,16 +245,6 @@ namespace PelmeRia.Collections
             else
             {
 
-
-                // Promotion of newObj: lst[0] leaves the dictionary and becomes the waiting entry.
-                // Its slot is overwritten by the shift below, which starts at startIndex 0.
-                if (tryRemove)
-                {
-                    item = lst[0];
-                    dic.Remove(item.key);
-                    dic.Add(obj.key, obj);
-                    newObj = item;
-                }
                 for (int i = startIndex + 1; i < position; i++)
                 {
                     item = lst[i];
