@@ -32,6 +32,8 @@ namespace PelmeRia.Util
         /// <returns>值对应的颜色</returns>
         public static Color GetPixel(Bitmap legendImage, double gradeMax, double gradeMin, double value)
         {
+            if (legendImage == null)
+                return Color.Transparent;
             lock (legendImage)
             {
                 // Swaps the bounds when they arrive reversed. The left operand reads the old
@@ -40,9 +42,6 @@ namespace PelmeRia.Util
                 // become max 50 and min 10.
                 if (gradeMax < gradeMin)
                     gradeMax = gradeMin + (gradeMin = gradeMax) * 0; // 确保这三个值的顺序
-
-                if (legendImage == null)
-                    return Color.Transparent;
 
                 double proportion = (value - gradeMin) / (gradeMax - gradeMin);
                 // Clamping to just under 1 keeps the column inside the image. With a width of 200,
@@ -119,15 +118,14 @@ namespace PelmeRia.Util
         /// <returns>值对应的颜色</returns>
         public static Color GetPixel(BitmapData legendImage, double gradeMax, double gradeMin, double value)
         {
+            if (legendImage == null)
+                return Color.Transparent;
             lock (legendImage)
             {
                 // Same swap as the Bitmap overload: the old gradeMin is read first, then the
                 // bracketed assignment moves the old gradeMax into gradeMin.
                 if (gradeMax < gradeMin)
                     gradeMax = gradeMin + (gradeMin = gradeMax) * 0; // 确保这三个值的顺序
-
-                if (legendImage == null)
-                    return Color.Transparent;
 
                 double proportion = (value - gradeMin) / (gradeMax - gradeMin);
                 // Keeps x at most Width - 1. The BitmapData overload of GetPixel returns
@@ -1004,7 +1002,7 @@ namespace PelmeRia.Util
             switch (extentionName)
             {
                 case "jpg":
-                case "jepg":
+                case "jpeg":
                     return ImageFormat.Jpeg;
                 case "gif":
                     return ImageFormat.Gif;
@@ -1590,7 +1588,8 @@ namespace PelmeRia.Util
             byte* pBmp0 = (byte*)data0.Scan0.ToPointer();
 
             // One pass over every byte of the locked area: width * height * 4. For example, 60x80
-            // gives 19200 bytes.
+            // gives 19200 bytes. Each row starts at its bitmap's Stride, which is the whole
+            // bitmap's row length when only part of it is locked.
             int nCount = rect.Width * rect.Height * 4;
             // alpha1 is the weight of bmp2 and 255 - alpha1 the weight of bmp1. For example,
             // alpha1 = 255 gives a pure copy of bmp2, and 0 keeps bmp1 unchanged.
@@ -1604,8 +1603,9 @@ namespace PelmeRia.Util
                 {
                     // out = bmp1 * (1 - ap) + bmp2 * ap, truncated by the byte cast. For example,
                     // 200 and 100 with ap = 0.25 give 150 + 25 = 175.
-                    t = (*pBmp1++) * ap2;
-                    *(pBmp0++) = (byte)(t + (*pBmp2++) * ap);
+                    int row = i / (rect.Width * 4), col = i % (rect.Width * 4);
+                    t = pBmp1[row * data1.Stride + col] * ap2;
+                    pBmp0[row * data0.Stride + col] = (byte)(t + pBmp2[row * data2.Stride + col] * ap);
                 }
             }
             finally
