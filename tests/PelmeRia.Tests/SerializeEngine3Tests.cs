@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using PelmeRia.Serialization;
 using PelmeRia.Util;
 using Xunit;
@@ -69,6 +72,113 @@ namespace PelmeRia.Tests
             Assert.Empty(copy.Scores["b"]);
             Assert.Equal(12.34m, copy.Price.Amount);
             Assert.Equal("hidden", copy.Private3.Secret);
+        }
+
+        /// <summary>Implements only PelmeRia's first ISerializable; its state is private.</summary>
+        public class Legacy : ISerializable
+        {
+            private int[] values = new int[0];
+            public int[] Values { get { return values; } }
+            public Legacy With(params int[] items) { values = items; return this; }
+            public void Serialize(Stream stream)
+            {
+                StreamHelper.Write(stream, values.Length);
+                foreach (int v in values) StreamHelper.Write(stream, v);
+            }
+            public void DeSerialize(Stream stream)
+            {
+                values = new int[StreamHelper.ReadInt32(stream)];
+                for (int i = 0; i < values.Length; i++) values[i] = StreamHelper.ReadInt32(stream);
+            }
+        }
+
+        [Fact]
+        public void ObjectsImplementingOnlyISerializableWriteAndReadThemselves()
+        {
+            var copy = (Legacy)SerializeHelper.DeSerialize(SerializeHelper.Serialize(new Legacy().With(3, 1, 4)));
+
+            Assert.Equal(new[] { 3, 1, 4 }, copy.Values);
+        }
+
+        public class Sample
+        {
+            public string Zeta;
+            public int Alpha;
+            public readonly int Fixed = 1;
+            [NonSerialize] public string Skipped;
+            public int Beta { get; set; }
+            public int ReadOnly { get { return 0; } }
+        }
+
+        [Fact]
+        public void TypeInfoCacheKeepsWritableMembersInNameOrderAndLeavesSelfSerializingTypesAlone()
+        {
+            TypeInfo info = TypeInfoCache.GetTypeInfo(typeof(Sample));
+            TypeInfo legacy = TypeInfoCache.GetTypeInfo(typeof(Legacy));
+
+            Assert.Equal(new[] { "Alpha", "Zeta" }, info.Fields.Select(f => f.Name));
+            Assert.Equal(new[] { "Beta" }, info.Properties.Select(p => p.Name));
+            Assert.True(info.CanCtor);
+            Assert.True(legacy.IsISerializable);
+            Assert.Null(legacy.Fields);
+        }
+
+        [Fact]
+        public void SerializedDataEnumatorFindsFramedRecordsAndStopsAtATruncatedOne()
+        {
+            var buffer = new List<byte> { 1, 2, 3 };
+            AddRecord(buffer, 4);
+            buffer.AddRange(new byte[] { 9, 9 });
+            AddRecord(buffer, 6);
+            int truncated = buffer.Count;
+            AddRecord(buffer, 20);
+            buffer.RemoveRange(buffer.Count - 10, 10);
+
+            var records = new SerializedDataEnumator(buffer.ToArray());
+
+            Assert.True(records.MoveNext());
+            Assert.Equal(new[] { 3, 16 }, new[] { records.Start, records.End });
+            Assert.True(records.MoveNext());
+            Assert.Equal(new[] { 18, 33 }, new[] { records.Start, records.End });
+            Assert.False(records.MoveNext());
+            Assert.Equal(truncated, records.RestOffset);
+        }
+
+        private static void AddRecord(List<byte> buffer, int payloadLength)
+        {
+            buffer.AddRange(SerializedDataEnumator.SIGN);
+            buffer.AddRange(BitConverter.GetBytes(payloadLength));
+            buffer.AddRange(Enumerable.Repeat((byte)7, payloadLength));
+        }
+
+        /// <summary>Runs SerializeEngine3Test.Main in its own domain whose base directory is a
+        /// temp folder, where its *.ser files land.</summary>
+        public class MainRunner : MarshalByRefObject
+        {
+            public void Run() { SerializeEngine3Test.Main(); }
+        }
+
+        [Fact]
+        public async Task SerializeEngine3TestMainRunsToItsEnd()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "se3test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            AppDomain domain = AppDomain.CreateDomain("SerializeEngine3Test", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                string assembly = new Uri(typeof(MainRunner).Assembly.CodeBase).LocalPath;
+                var runner = (MainRunner)domain.CreateInstanceFromAndUnwrap(assembly, typeof(MainRunner).FullName);
+                Task run = Task.Run(() => runner.Run());
+
+                Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(60))));
+                await run;
+                Assert.Contains(Path.Combine(dir, "ISerializable3Test.ser"), Directory.GetFiles(dir));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -44,7 +44,7 @@ namespace PelmeRia.Serialization
 
         private Type ownerSerialize3 = typeof(ISerializable3);
 
-        private Type ownerSerialize1 = typeof(ISerializable3);
+        private Type ownerSerialize1 = typeof(ISerializable);
 
         private Dictionary<Type, TypeInfo3> loadedTypes = new Dictionary<Type, TypeInfo3>();
 
