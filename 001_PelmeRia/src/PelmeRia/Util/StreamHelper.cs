@@ -608,7 +608,7 @@ namespace PelmeRia.Util {
                 for (int i = 0; i < len; i++) {
                     array[i] = stream.ReadSingle();
                 }
-                pen.CompoundArray = array;
+                if (len > 0) pen.CompoundArray = array;
             }
             pen.DashCap = (DashCap)stream.ReadInt32();
             pen.DashOffset = stream.ReadSingle();
