@@ -62,10 +62,9 @@ namespace PelmeRia
             {
                 var noproxy = AssemblyHelper.GetAttribute<NoneProxyAttribute>(item);
                 if (noproxy != null) continue;
-                // Only DescriptionAttribute and EditorAttribute are passed here, and AddProperty
-                // copies only Description and Category, so an editor set on the member is never
-                // carried over.
-                AddProperty(item.Name, item.FieldType, builder, tabCount, AssemblyHelper.GetAttribute<DescriptionAttribute>(item), AssemblyHelper.GetAttribute<EditorAttribute>(item));
+                // The member's Description and Category are carried over; an editor set on the
+                // member is not.
+                AddProperty(item.Name, item.FieldType, builder, tabCount, AssemblyHelper.GetAttribute<DescriptionAttribute>(item), AssemblyHelper.GetAttribute<CategoryAttribute>(item));
             }
             foreach (PropertyInfo item in type.GetProperties())
             {
@@ -73,7 +72,7 @@ namespace PelmeRia
                 if (noproxy != null) continue;
                 if (!item.CanWrite || !item.CanRead)
                     continue;
-                AddProperty(item.Name, item.PropertyType, builder, tabCount, AssemblyHelper.GetAttribute<DescriptionAttribute>(item), AssemblyHelper.GetAttribute<EditorAttribute>(item));
+                AddProperty(item.Name, item.PropertyType, builder, tabCount, AssemblyHelper.GetAttribute<DescriptionAttribute>(item), AssemblyHelper.GetAttribute<CategoryAttribute>(item));
             }
             // MemberChanged is generated after the member properties; IProxyObject is expected to
             // declare it together with ProxiedObject.
