@@ -1535,7 +1535,6 @@ namespace SyneMex.Models
             // menuType1Groupbox01
             // 
             menuType1Groupbox01.BackColor = SystemColors.ControlLightLight;
-            menuType1Groupbox01.Controls.Add(picBaseMap1);
             menuType1Groupbox01.Controls.Add(tableLayoutPanel2);
             menuType1Groupbox01.Controls.Add(tableLayoutPanel3);
             menuType1Groupbox01.Controls.Add(tbPanel112);
@@ -1600,6 +1599,7 @@ namespace SyneMex.Models
             menuType1Groupbox01.Controls.Add(tbPanel103);
             menuType1Groupbox01.Controls.Add(tbPanel102);
             menuType1Groupbox01.Controls.Add(tbPanel101);
+            menuType1Groupbox01.Controls.Add(picBaseMap1);
             menuType1Groupbox01.Location = new Point(-87, -26);
             menuType1Groupbox01.Margin = new Padding(4);
             menuType1Groupbox01.Name = "menuType1Groupbox01";
@@ -1659,6 +1659,7 @@ namespace SyneMex.Models
             OSScrewS7Name.TabIndex = 61;
             OSScrewS7Name.Text = "带经济器";
             OSScrewS7Name.UseVisualStyleBackColor = true;
+            OSScrewS7Name.CheckedChanged += OSScrewS7Name_CheckedChanged;
             // 
             // lblOutputFlag1
             // 

@@ -1075,9 +1075,6 @@ namespace SyneMex.Models
             this.OTScrewS13.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.OTScrewS13.FormattingEnabled = true;
             this.OTScrewS13.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.OTScrewS13.Items.AddRange(new object[] {
-            "2950",
-            "3550"});
             this.OTScrewS13.Location = new System.Drawing.Point(122, 409);
             this.OTScrewS13.Name = "OTScrewS13";
             this.OTScrewS13.Size = new System.Drawing.Size(70, 20);
