@@ -8,8 +8,8 @@ using System.IO;
 namespace PelmeRia.Net
 {
    /// <summary>
-   /// Downloads pages as text and saves them to files; every download is decoded through the system
-   /// default ANSI code page first.
+   /// Downloads pages as text and saves them to files; every download is read byte for byte as
+   /// Latin-1 first.
    /// </summary>
    public class WebUtil
    {
@@ -26,9 +26,8 @@ namespace PelmeRia.Net
         }
 
         /// <summary>
-        /// The body is read as Encoding.Default text and its bytes are then reinterpreted as
-        /// encodingName. Bytes the default code page cannot map are not recovered by this round
-        /// trip.
+        /// The body is read as Latin-1 text, which keeps every byte, and its bytes are then
+        /// reinterpreted as encodingName.
         /// </summary>
         public static string GetResponseHtml(string url,string encodingName,out string responseUrl)
         {
@@ -38,7 +37,7 @@ namespace PelmeRia.Net
             // Reports the address after any redirects, which can differ from url.
             responseUrl = response.ResponseUri.ToString();
             Stream stream = response.GetResponseStream();
-            using (StreamReader rsReader = new StreamReader(stream, Encoding.Default))
+            using (StreamReader rsReader = new StreamReader(stream, Encoding.GetEncoding(28591)))
             {
                 var html = rsReader.ReadToEnd();
                 // An empty or null encodingName means the charset is taken from the first
@@ -49,7 +48,7 @@ namespace PelmeRia.Net
                     encodingName = charsetReg.Match(html).Groups["value"].Value;
                 }
 
-                var bhtmls = Encoding.Default.GetBytes(html);
+                var bhtmls = Encoding.GetEncoding(28591).GetBytes(html);
                 html = Encoding.GetEncoding(encodingName).GetString(bhtmls);
                 return html;
             }

@@ -196,10 +196,12 @@ namespace PelmeRia.Util
                 StreamHelper.Write(stream,cookie.Version);
                 childCount++;
             }
-            // Rewinding to overwrite the count leaves the stream positioned just after the count,
-            // not at the end of the data, when EndSerialize is called.
+            // The count is written over the placeholder, then the stream goes back to the end of
+            // the data, so EndSerialize records the whole length and leaves the stream after it.
+            long endPos = stream.Position;
             stream.Position = firstPos;
             StreamHelper.Write(stream, childCount);
+            stream.Position = endPos;
             StreamHelper.EndSerialize(stream, position);
         }
 
