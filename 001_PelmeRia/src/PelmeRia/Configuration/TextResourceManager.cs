@@ -158,17 +158,15 @@ namespace PelmeRia.Configuration
                         }
                         else
                         {
-                            if (!Regex.IsMatch(oneLine, @"^[A-Z|a-z|\@|\#|\$|\*|\&|_|\u4e00-\u9fa5]+[\u4e00-\u9fa5|\w]*\=.*$"))
-                                oneLine = oneLine.Replace(@"\,", "\n");
+                            oneLine = oneLine.Replace(@"\,", "\n");
                             // A line with no '=' gives -1 here, and Substring throws
                             // ArgumentOutOfRangeException. The key ends at the first '=', so
                             // values may themselves contain '='.
                             int assginIndex = oneLine.IndexOf('=');
                             string key = oneLine.Substring(0, assginIndex).Trim();
                             string valuesStr= oneLine.Substring(assginIndex + 1, oneLine.Length - assginIndex - 1);
-                            // If the replacement above ran, each escaped "\," is a newline at this
-                            // point. The split then keeps it inside one value, and the loop below
-                            // turns it back into a comma.
+                            // Each escaped "\," is a newline at this point. The split then keeps it
+                            // inside one value, and the loop below turns it back into a comma.
                             string[] values=valuesStr.Split(',');
                             for (int i = 0; i < values.Length; i++)
                                 values[i] = values[i].Replace("\n", ",").Trim();
