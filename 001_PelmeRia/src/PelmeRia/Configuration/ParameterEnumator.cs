@@ -71,7 +71,7 @@ namespace PelmeRia.Configuration {
 		}
 
 		public void Reset() {
-			index = -2;
+			index = -1;
 		}
 
 		#endregion
