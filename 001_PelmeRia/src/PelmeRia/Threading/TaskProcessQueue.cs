@@ -145,11 +145,12 @@ namespace PelmeRia.Threading
                     catch (Exception ex)
                     {
                         // A source failure never consults ExceptionSwitch; only the handler's
-                        // result counts. IgnoreException retries the source. StopTask ends this
-                        // worker and clears Processing for all workers.
+                        // result counts. IgnoreException, or no handler (UnDefine), retries the
+                        // source. StopTask ends this worker and clears Processing for all workers.
                         var switch2=this.OnTaskException(ex,null);
                         switch (switch2)
                         {
+                            case TaskExceptionSwitch.UnDefine:
                             case TaskExceptionSwitch.IgnoreException:
                                 continue;
                             case TaskExceptionSwitch.StopTask:
