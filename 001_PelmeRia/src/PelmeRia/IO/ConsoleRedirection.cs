@@ -111,7 +111,7 @@ namespace PelmeRia.IO
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public override void Write(String value)
         {
-            if (consoleRedirected != null)
+            if (consoleRedirected != null && value != null)
                 consoleRedirected(value.ToString(this.formatProvider));
         }
 
@@ -291,7 +291,7 @@ namespace PelmeRia.IO
         {
             if (consoleRedirected != null)
             {
-                consoleRedirected(value.ToString(this.formatProvider));
+                if (value != null) consoleRedirected(value.ToString(this.formatProvider));
                 consoleRedirected("\r\n");
             }
         }
