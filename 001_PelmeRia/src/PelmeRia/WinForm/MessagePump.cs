@@ -276,7 +276,7 @@ namespace PelmeRia.WinForm
         {
             InvokeAsync(function, new object[] { t1, t2, t3, t4, t5, t6, t7 }, null);
         }
-        public void FuncAsync<T1, T2, T3, T4, T5, T6, T7, T8,T>(Func<T1, T2, T3, T4, T5, T6, T7, T8,T> function, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8)
+        public static void FuncAsync<T1, T2, T3, T4, T5, T6, T7, T8,T>(Func<T1, T2, T3, T4, T5, T6, T7, T8,T> function, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8)
         {
             InvokeAsync(function, new object[] { t1, t2, t3, t4, t5, t6, t7, t8 }, null);
         }
