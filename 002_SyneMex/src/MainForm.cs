@@ -172,7 +172,7 @@ namespace SyneMex
                 field("J" + i).Text = j == null ? "" : j.ToString();
             }
             tbTips.Text = "kError = " + get(model, "kError") + Environment.NewLine
-                + get(model, "strTipsChinese") + get(model, "strTipsEnglish");
+                + get(model, "strTipsChinese") + Environment.NewLine + get(model, "strTipsEnglish");
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace SyneMex
             int state = RegisterOp.InitRegedit();
             if (state != 0)
             {
+                Console.Error.WriteLine(LicenceMessage(state));
                 MessageBox.Show(LicenceMessage(state), "SyneMex", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
@@ -31,7 +32,7 @@ namespace SyneMex
         /// <summary>
         /// InitRegedit 的返回值说明: 1 未注册, 2 序列号无效, 3 已过期
         /// </summary>
-        public static string LicenceMessage(int state)
+        private static string LicenceMessage(int state)
         {
             switch (state)
             {

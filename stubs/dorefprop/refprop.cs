@@ -84,12 +84,12 @@ namespace dorefprop
 
         private sealed class Pure
         {
-            public string[] Names; public double M, Tc, Pc, W, C0; public double[] Pow, Ein;
+            public string Name; public double M, Tc, Pc, W, C0; public double[] Pow, Ein;
         }
 
-        private static Pure P(string names, double m, double tc, double pcMPa, double w, double c0, double[] pow, double[] ein)
+        private static Pure P(string name, double m, double tc, double pcMPa, double w, double c0, double[] pow, double[] ein)
         {
-            return new Pure { Names = names.Split(','), M = m, Tc = tc, Pc = pcMPa * 1e6, W = w, C0 = c0, Pow = pow ?? new double[0], Ein = ein ?? new double[0] };
+            return new Pure { Name = name, M = m, Tc = tc, Pc = pcMPa * 1e6, W = w, C0 = c0, Pow = pow ?? new double[0], Ein = ein ?? new double[0] };
         }
 
         // Name(s), M [g/mol], Tc [K], Pc [MPa], acentric factor, then the ideal-gas heat capacity
@@ -106,14 +106,14 @@ namespace dorefprop
             P("R134A", 102.032, 374.21, 4.05928, 0.32684, -0.629789, new[] { 7.292937, 0.5, 5.154411, 0.75 }, null),
             P("R22", 86.468, 369.295, 4.99, 0.22082, 4.005261, new[] { 0.04456008, 1.0 },
                 new[] { 1, 11.785455, 1, 5.240144, 1, 5.111576, 1, 4.589509, 1, 4.347956, 1, 3.147983, 1, 2.322027, 1, 1.640224, 1, 1.437631 }),
-            P("AMMONIA,R717,NH3", 17.03026, 405.4, 11.333, 0.25601, 0, new[] { 2.549853, -1.0 / 3, 4.860791, 1.5, -2.746377, 1.75 }, null),
-            P("R1233ZDE,R1233ZD", 130.4944, 439.6, 3.623638, 0.30245, 4, null, new[] { 8.6848, 1.433121, 11.795, 5.072793 }),
-            P("CO2,R744", 44.0098, 304.1282, 7.3773, 0.22394, 3.5, null,
+            P("AMMONIA", 17.03026, 405.4, 11.333, 0.25601, 0, new[] { 2.549853, -1.0 / 3, 4.860791, 1.5, -2.746377, 1.75 }, null),
+            P("R1233ZDE", 130.4944, 439.6, 3.623638, 0.30245, 4, null, new[] { 8.6848, 1.433121, 11.795, 5.072793 }),
+            P("CO2", 44.0098, 304.1282, 7.3773, 0.22394, 3.5, null,
                 new[] { 1.99427042, 3.15163, 0.62105248, 6.1119, 0.41195293, 6.77708, 1.04028922, 11.32384, 0.08327678, 27.08792 }),
-            P("PROPANE,R290", 44.09562, 369.89, 4.2512, 0.1521, 4, null, new[] { 3.043, 1.062478, 5.874, 3.344237, 9.337, 5.363757, 7.922, 11.762957 }),
-            P("PROPYLEN,PROPYLENE,R1270", 42.07974, 364.211, 4.555, 0.146, 4, null, new[] { 1.544, 0.889594, 4.013, 2.671528, 8.923, 5.304617, 6.02, 11.853019 }),
+            P("PROPANE", 44.09562, 369.89, 4.2512, 0.1521, 4, null, new[] { 3.043, 1.062478, 5.874, 3.344237, 9.337, 5.363757, 7.922, 11.762957 }),
+            P("PROPYLEN", 42.07974, 364.211, 4.555, 0.146, 4, null, new[] { 1.544, 0.889594, 4.013, 2.671528, 8.923, 5.304617, 6.02, 11.853019 }),
             P("R1234YF", 114.0416, 367.85, 3.3822, 0.276, 5.944, null, new[] { 7.549, 1.951883, 1.537, 2.384124, 2.03, 12.1381, 7.455, 4.770966 }),
-            P("R1234ZEE,R1234ZE", 114.0416, 382.52, 3.63625, 0.313, 4, null, new[] { 9.3575, 1.341131, 10.717, 5.15538 }),
+            P("R1234ZEE", 114.0416, 382.52, 3.63625, 0.313, 4, null, new[] { 9.3575, 1.341131, 10.717, 5.15538 }),
             P("R32", 52.024, 351.255, 5.782, 0.2769, 4.004486, null, new[] { 1.160761, 2.2718538, 2.645151, 11.914421, 5.794987, 5.1415638, 1.129475, 32.768217 }),
             P("R125", 120.0214, 339.173, 3.6177, 0.3052, 0, new[] { 5.485161, 0.1 }, new[] { 2.303, 0.92578, 5.086, 2.22895, 7.3, 5.03283 }),
             P("R143A", 84.041, 345.857, 3.761, 0.26149, 0, new[] { 7.281811, 0.33 }, new[] { 4.4402, 5.178441, 3.7515, 2.379596 }),
@@ -158,14 +158,13 @@ namespace dorefprop
         {
             n = n.Trim().ToUpperInvariant();
             if (n.EndsWith(".FLD") || n.EndsWith(".MIX")) n = n.Substring(0, n.Length - 4);
-            foreach (string c in new[] { "(", ")", "（", "）", "-", " " }) n = n.Replace(c, "");
             return n;
         }
 
         private static Pure Find(string bare, string asked)
         {
             foreach (Pure p in Pures)
-                if (Array.IndexOf(p.Names, bare) >= 0) return p;
+                if (p.Name == bare) return p;
             throw new ArgumentException("refprop: unknown fluid \"" + asked + "\"", "fluid");
         }
 
@@ -200,7 +199,7 @@ namespace dorefprop
             kappa = 0.37464 + 1.54226 * w - 0.26992 * w * w;
             ac = 0.45723553 * R * R * tc * tc / pc;
             b = 0.07779607 * R * tc / pc;
-            State liq = SaturatedAtT(Math.Min(T0, 0.9 * tc), false); // raw values while hRef = sRef = 0; 0.9 Tc only for a Tc below 0 °C
+            State liq = SaturatedAtT(T0, false); // raw values while hRef = sRef = 0
             hRef = (liq.H - 200) * M;
             sRef = (liq.S - 1) * M;
         }

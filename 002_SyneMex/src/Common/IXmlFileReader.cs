@@ -117,15 +117,17 @@ namespace SyneMex.Common
 
         private XmlElement findByName(string nodePath, string name)
         {
-            foreach (XmlElement e in select(nodePath))
-                if (e.GetAttribute("name") == name)
-                    return e;
-            return null;
+            return named(xmlDoc.SelectNodes(nodePath), name);
         }
 
         private static XmlElement findByName(XmlElement parent, string childName, string name)
         {
-            foreach (XmlNode n in parent.SelectNodes(childName))
+            return named(parent.SelectNodes(childName), name);
+        }
+
+        private static XmlElement named(XmlNodeList nodes, string name)
+        {
+            foreach (XmlNode n in nodes)
                 if (n is XmlElement && ((XmlElement)n).GetAttribute("name") == name)
                     return (XmlElement)n;
             return null;
