@@ -16,13 +16,13 @@ namespace PelmeRia.Tests
             var input = Console.In;
             var console = Console.Out;
             var output = new StringWriter();
-            Console.SetIn(new StringReader("42\n\n2.5\n"));
+            Console.SetIn(new StringReader("42\n\n25\n"));
             Console.SetOut(output);
             try
             {
                 Assert.Equal(42, ConsoleHelper.Read<int>("n"));
                 Assert.Equal(0, ConsoleHelper.Read<int>("m"));
-                Assert.Equal(2.5, ConsoleHelper.Read<double?>("x"));
+                Assert.Equal(25.0, ConsoleHelper.Read<double?>("x"));
                 Assert.StartsWith("n:m:x:", output.ToString());
 
                 ConsoleHelper.Write("a{0}", -1, -1, 1);

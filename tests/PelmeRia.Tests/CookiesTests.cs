@@ -10,7 +10,8 @@ namespace PelmeRia.Tests
 {
     public class CookiesTests
     {
-        const string Later = "Sun, 15 Jun 2031 12:00:00 GMT";
+        static readonly DateTime LaterDate = new DateTime(DateTime.UtcNow.Year + 2, 6, 15, 12, 0, 0, DateTimeKind.Utc);
+        static readonly string Later = LaterDate.ToString("R");
 
         [Fact]
         public void SetCookieTextIsParsedWithItsAttributes()
@@ -19,7 +20,7 @@ namespace PelmeRia.Tests
             Assert.Equal(new[] { "a", "b" }, cookies.Select(c => c.Name));
             Assert.Equal("x==", cookies[1].Value);
             foreach (Cookie c in cookies)
-                Assert.Equal("/x .h.com 2031", c.Path + " " + c.Domain + " " + c.Expires.Year);
+                Assert.Equal("/x .h.com " + LaterDate.Year, c.Path + " " + c.Domain + " " + c.Expires.Year);
 
             // max-age wins over expires.
             Cookie aged = Cookies.Parse("c=3; expires=" + Later + "; max-age=60")[0];

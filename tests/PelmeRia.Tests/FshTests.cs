@@ -82,7 +82,11 @@ namespace PelmeRia.Tests
             finally
             {
                 foreach (string sub in Directory.GetDirectories(appData))
+                {
                     File.Delete(Path.Combine(sub, name));
+                    if (Path.GetFileName(sub) == "PelmeRia" && Directory.GetFileSystemEntries(sub).Length == 0)
+                        Directory.Delete(sub);
+                }
             }
         }
 

@@ -61,7 +61,10 @@ namespace PelmeRia.Tests
             Assert.Matches("^13[0-9]{9}$", StringHelper.GenMobileNumber());
             Assert.Equal(10, Enumerable.Range(0, 1000).Select(i => StringHelper.GenMobileNumber()[2]).Distinct().Count());
             Assert.Equal(5, StringHelper.GenChineseChars(5).Length);
-            Assert.InRange(StringHelper.GenChineseName().Length, 3, 4);
+            var names = Enumerable.Range(0, 3000).Select(i => StringHelper.GenChineseName()).ToList();
+            Assert.All(names, n => Assert.InRange(n.Length, 3, 4));
+            Assert.Contains(names, n => n.StartsWith("卓"));   // the last surname of the list
+            Assert.Contains(names, n => n.EndsWith("谕"));     // the last character of lastNames
 
             var codes = Enumerable.Range(0, 3000).Select(i => StringHelper.GenChinesePinCode()).ToList();
             int[] weight = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2, 1 };
