@@ -26,6 +26,7 @@ namespace SyneMex
 
         public ComboBox cbType = new ComboBox();
         public ComboBox cbProduct = new ComboBox();
+        public ComboBox cbUnit = new ComboBox();
         public Button btnCalculate = new Button();
         public TabControl tabPanels = new TabControl();
         public ucOSScrew osPanel = new ucOSScrew();
@@ -48,9 +49,14 @@ namespace SyneMex
             cbType.Items.AddRange(ProductTypes);
             cbProduct.DropDownStyle = ComboBoxStyle.DropDownList;
             cbProduct.Width = 160;
+            cbUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbUnit.Width = 80;
+            cbUnit.Items.AddRange(new string[] { "公制", "英制" });
+            cbUnit.SelectedIndex = 0;
             btnCalculate.Text = "计算";
             top.Controls.Add(cbType);
             top.Controls.Add(cbProduct);
+            top.Controls.Add(cbUnit);
             top.Controls.Add(btnCalculate);
 
             tabPanels.Dock = DockStyle.Fill;
@@ -122,7 +128,7 @@ namespace SyneMex
             inputs["S20"] = "0";
             inputs["J30"] = "2019.5";
             inputs["J31"] = "910";
-            inputs["iUnitOption"] = "0";
+            inputs["iUnitOption"] = cbUnit.SelectedIndex.ToString();
             for (int i = 1; i <= 9; i++)
                 field("J" + i).Text = "";
 
@@ -171,6 +177,10 @@ namespace SyneMex
                 object j = get(model, "J" + i);
                 field("J" + i).Text = j == null ? "" : j.ToString();
             }
+            // 机型按 iUnitOption 换算的结果 (J1, J7 不换算), 单位标签随之
+            foreach (string[] unit in new string[][] { new[] { "J2", "0" }, new[] { "J3", "101" }, new[] { "J4", "101" },
+                new[] { "J5", "2" }, new[] { "J6", "5" }, new[] { "J8", "0" }, new[] { "J9", "5" } })
+                field(unit[0] + "Unit").Text = GlobalConst.getUnitOption(cbUnit.SelectedIndex, unit[1]);
             tbTips.Text = "kError = " + get(model, "kError") + Environment.NewLine
                 + get(model, "strTipsChinese") + Environment.NewLine + get(model, "strTipsEnglish");
         }

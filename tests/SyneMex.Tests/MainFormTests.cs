@@ -34,11 +34,11 @@ namespace SyneMex.Tests
             return form;
         }
 
-        private static TextBox Box(MainForm form, string name)
+        private static Control Box(MainForm form, string name)
         {
             UserControl panel = form.tabPanels.SelectedIndex == 0 ? (UserControl)form.osPanel : form.otPanel;
             string prefix = form.tabPanels.SelectedIndex == 0 ? "OSScrew" : "OTScrew";
-            return (TextBox)panel.GetType().GetField(prefix + name).GetValue(panel);
+            return (Control)panel.GetType().GetField(prefix + name).GetValue(panel);
         }
 
         private static double J(MainForm form, int i)
@@ -102,6 +102,21 @@ namespace SyneMex.Tests
                 Assert.InRange(J(form, 8), -10, 40);
                 Assert.True(J(form, 9) > 0);
                 Assert.True(J(form, 5) > plain);
+            }
+        }
+
+        [Fact]
+        public void EnglishUnitsConvertResultsAndRelabelThem()
+        {
+            using (MainForm form = Open("SRCScrew"))
+            {
+                Calculate(form, "-10", "40");
+                double metric = J(form, 2);
+                form.cbUnit.SelectedIndex = 1;
+                Calculate(form, "-10", "40");
+                Assert.InRange(J(form, 2), metric * 9 / 5 + 32 - 0.1, metric * 9 / 5 + 32 + 0.1);
+                Assert.Equal("℉", Box(form, "J2Unit").Text);
+                Assert.Equal(GlobalConst.getUnitOption(1, "101"), Box(form, "J3Unit").Text);
             }
         }
 
