@@ -60,6 +60,12 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void ObjectsWithAnIndexerGiveTheirValues()
+        {
+            Assert.Equal(1, ReflectHelper.NameValues(new List<int> { 5 })["Count"]);
+        }
+
+        [Fact]
         public void CreateInstanceByNamePicksTheConstructorOfTheArguments()
         {
             var person = (Person)ReflectHelper.CreateInstance(typeof(Person).FullName, 42);

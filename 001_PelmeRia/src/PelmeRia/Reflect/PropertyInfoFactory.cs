@@ -111,7 +111,7 @@ namespace PelmeRia.Reflect
 
             foreach (var item in properties)
             {
-                if (item is PropertyInfo)
+                if (item is PropertyInfo && (item as PropertyInfo).GetIndexParameters().Length == 0)
                 {
                     infos.Add(new NPropertyInfo(item as PropertyInfo));
                 }
