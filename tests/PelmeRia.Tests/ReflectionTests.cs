@@ -127,6 +127,12 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void ConvertsToANullableEnum()
+        {
+            Assert.Equal(DayOfWeek.Friday, "5".To<DayOfWeek?>());
+        }
+
+        [Fact]
         public void LooksUpEnumNamesAndValues()
         {
             Assert.Equal(DayOfWeek.Monday, EnumHelper.Parse<DayOfWeek>("monday"));

@@ -6,12 +6,18 @@ namespace PelmeRia.Util
     public static class Converters
     {
         /// <summary>
-        /// null, DBNull, and any value whose ToString() is empty all give null. An enum target is
-        /// converted to its underlying integer type. A Nullable&lt;&gt; target is converted to its
-        /// underlying type.
+        /// null, DBNull, and any value whose ToString() is empty all give null. A Nullable&lt;&gt;
+        /// target is converted to its underlying type. An enum target is converted through its
+        /// underlying integer type to the enum value.
         /// </summary>
         public static object ChangeType(this object toChangeObject, Type conversionType)
         {
+            if (conversionType.IsGenericType &&
+                    conversionType.GetGenericTypeDefinition() == typeof(Nullable<>))
+            {
+                NullableConverter nullableConverter = new NullableConverter(conversionType);
+                conversionType = nullableConverter.UnderlyingType;
+            }
             if (Convert.IsDBNull(toChangeObject) || toChangeObject == null || 
                 toChangeObject.ToString() == "")
             {
@@ -20,16 +26,10 @@ namespace PelmeRia.Util
             else if (conversionType.IsEnum)
             {
                 toChangeObject = Convert.ChangeType(toChangeObject, Enum.GetUnderlyingType(conversionType));
-                return toChangeObject;
+                return Enum.ToObject(conversionType, toChangeObject);
             }
             else
             {
-                if (conversionType.IsGenericType &&
-                        conversionType.GetGenericTypeDefinition() == typeof(Nullable<>))
-                {
-                    NullableConverter nullableConverter = new NullableConverter(conversionType);
-                    conversionType = nullableConverter.UnderlyingType;
-                }
                 return Convert.ChangeType(toChangeObject, conversionType);
             }
         }
