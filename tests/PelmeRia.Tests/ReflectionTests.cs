@@ -146,5 +146,12 @@ namespace PelmeRia.Tests
             Assert.Equal(1, EnumHelper.GetEnumNameDic(typeof(DayOfWeek))["Monday"].Value);
             Assert.Equal(new[] { "Sunday", "Tuesday" }, EnumHelper.GetEnumNameList(typeof(DayOfWeek), "Monday", null).Take(2).Select(e => e.Name));
         }
+
+        [Fact]
+        public void FindsEnumsByNameAndListsEveryDeclaredName()
+        {
+            Assert.Equal(DayOfWeek.Friday, EnumHelper.GetByName<DayOfWeek>("Friday"));
+            Assert.Equal(2, EnumHelper.GetEnumNameList<System.Net.HttpStatusCode>().Count(e => (int)e.Value == 300));
+        }
     }
 }

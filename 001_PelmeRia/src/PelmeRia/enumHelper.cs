@@ -49,14 +49,12 @@ namespace PelmeRia
                     // Value holds the raw integral value of the underlying type (for example an
                     // int), not the boxed enum.
                     Type enumType = Enum.GetUnderlyingType(type);
-                    object[] values = GetValues(type);
-                    foreach (object value in values)
+                    var fields = type.GetFields().Where(field => field.IsLiteral);
+                    foreach (var field in fields)
                     {
-                        object val = ((IConvertible)value).ToType(enumType, null);
-                        // Values come from fields, so two names sharing one value give two equal
-                        // entries. Enum.GetName returns the same name for both, and the Add below
-                        // throws.
-                        EnumData ed = new EnumData() { Name = Enum.GetName(type, value), Value = val };
+                        object val = ((IConvertible)field.GetValue(type)).ToType(enumType, null);
+                        // Names come from the fields, so each declared name is listed once.
+                        EnumData ed = new EnumData() { Name = field.Name, Value = val };
                         list.Add(ed);
                         dic.Add(ed.Name, ed);
                         // Names that differ only in case make this Add throw. Nothing has been
@@ -130,11 +128,11 @@ namespace PelmeRia
                     Dictionary<string, EnumData> dic = new Dictionary<string, EnumData>();
                     Dictionary<string, EnumData> lowerDic = new Dictionary<string, EnumData>();
                     Type enumType = Enum.GetUnderlyingType(type);
-                    object[] values = GetValues(type);
-                    foreach (object value in values)
+                    var fields = type.GetFields().Where(field => field.IsLiteral);
+                    foreach (var field in fields)
                     {
-                        object val = ((IConvertible)value).ToType(enumType, null);
-                        EnumData ed = new EnumData() { Name = Enum.GetName(type, value), Value = val };
+                        object val = ((IConvertible)field.GetValue(type)).ToType(enumType, null);
+                        EnumData ed = new EnumData() { Name = field.Name, Value = val };
                         list.Add(ed);
                         dic.Add(ed.Name, ed);
                         lowerDic.Add(ed.Name.ToLower(), ed);
@@ -245,7 +243,7 @@ namespace PelmeRia
         /// <returns></returns>
         public static T GetByName<T>(string name)
         {
-            return default(T);
+            return Parse<T>(name);
         }
 
         /// <summary>
