@@ -43,6 +43,15 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void SavesNonAsciiTextBack()
+        {
+            var saved = new MemoryStream();
+            new TextResourceManager(Stream(Text.Replace("Ding", "标题"))).Save(saved);
+            saved.Position = 0;
+            Assert.Equal("标题", new TextResourceManager(saved)["top"]);
+        }
+
+        [Fact]
         public void LanguageReadsTheSameFormat()
         {
             var language = new Language(Stream(Text));

@@ -197,7 +197,7 @@ namespace PelmeRia.Configuration
                 lock (datas)
                 {
                     string head = string.Format("<TextResource Type={0} Version={1}>\r\n", DeclareType, Version);
-                    StreamHelper.Write(stream, BC.FromCharString(head), false);
+                    StreamHelper.Write(stream, System.Text.Encoding.UTF8.GetBytes(head), false);
                     string columns = string.Empty;
                     for (int i = 0; i < Columns.Count; i++)
                     {
@@ -207,8 +207,8 @@ namespace PelmeRia.Configuration
                     }
                     
                     columns = string.Format("<ColumnNames={0}>\r\n\r\n", columns);
-                    StreamHelper.Write(stream, BC.FromCharString(columns), false);
-                    byte[] returnbytes=BC.FromCharString("\r\n");
+                    StreamHelper.Write(stream, System.Text.Encoding.UTF8.GetBytes(columns), false);
+                    byte[] returnbytes=System.Text.Encoding.UTF8.GetBytes("\r\n");
                     Dictionary<string,List<string>> groups=new Dictionary<string,List<string>>();
                     foreach (KeyValuePair<string, List<string>> kv in datas)
                     {
@@ -260,10 +260,10 @@ namespace PelmeRia.Configuration
                         if(group==string.Empty)
                             StreamHelper.Write(stream, returnbytes, false);
                         else
-                            StreamHelper.Write(stream, BC.FromCharString(string.Format("[{0}]\r\n", group)), false);
+                            StreamHelper.Write(stream, System.Text.Encoding.UTF8.GetBytes(string.Format("[{0}]\r\n", group)), false);
                         foreach (string value in values)
                         {
-                            StreamHelper.Write(stream, BC.FromCharString(value), false);
+                            StreamHelper.Write(stream, System.Text.Encoding.UTF8.GetBytes(value), false);
                             StreamHelper.Write(stream, returnbytes, false);
                         }
                     }
