@@ -30,6 +30,13 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void CookieValuesKeepTheirEqualSignsAndJsonKeysTheirIndent()
+        {
+            Assert.Equal("YQ==", "tok=YQ==; a=1".ToCookies()["tok"].Value);
+            Assert.Contains("\t\t\"c\":2", "{\"a\":1,\"b\":{\"c\":2}}".FormatJson());
+        }
+
+        [Fact]
         public void EscapesHtml()
         {
             Assert.Equal("&#60;a&#62;", "<a>".NormalToHtmlEscape());

@@ -772,12 +772,11 @@ namespace PelmeRia.Util
         {
             Dictionary<string, System.Net.Cookie> dic = new Dictionary<string, System.Net.Cookie>();
             // Every segment must contain '=', or pair[1] throws. This includes an empty segment
-            // after a trailing ';'. Any text after a second '=' in a segment is not part of the
-            // value.
+            // after a trailing ';'. A segment is split at its first '=' only.
             string[] array = str.Split(';');
             foreach (var item in array)
             {
-                var pair = item.Split('=');
+                var pair = item.Split(new char[] { '=' }, 2);
                 var name = pair[0].Trim();
                 var value = pair[1].Trim();
                 var cookie = new System.Net.Cookie(name, value);
@@ -899,13 +898,18 @@ namespace PelmeRia.Util
                 }
                 else if (ch == quotation)//开始引用
                 {
+                    if (needLineBreak)
+                    {
+                        jsonFormat.Append('\t', tabCount);
+                        needLineBreak = false;
+                    }
                     jsonFormat.Append(ch);
                     quotationBegin = true;
                 }
                 else
                 {
-                    // Indentation is written only before the first plain character after a line
-                    // break. The other characters on the line follow without extra tabs.
+                    // Indentation is written only before the first plain or quote character after a
+                    // line break. The other characters on the line follow without extra tabs.
                     if (needLineBreak)
                     {
                         jsonFormat.Append('\t', tabCount);
