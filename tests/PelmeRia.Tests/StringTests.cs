@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using PelmeRia.Util;
@@ -88,6 +89,13 @@ namespace PelmeRia.Tests
             Assert.InRange(10.Random(), 0, 9);
             Assert.Contains(Enumerable.Range(0, 200).Select(i => 5u.Next()), n => n > 0);
             Assert.All(Enumerable.Range(0, 200).Select(i => 5u.Next()), n => Assert.InRange(n, 0u, 4u));
+        }
+
+        [Fact]
+        public void PinCodesCarryDatesThatExist()
+        {
+            var dates = Enumerable.Range(0, 5000).Select(i => StringHelper.GenChinesePinCode().Substring(6, 8));
+            Assert.All(dates, d => DateTime.ParseExact(d, "yyyyMMdd", CultureInfo.InvariantCulture));
         }
 
         [Fact]

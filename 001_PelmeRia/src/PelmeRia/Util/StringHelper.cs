@@ -1098,11 +1098,13 @@ namespace PelmeRia.Util
             // The layout is 6 district digits, then "19", then a 2-digit year, month, day and a
             // 3-digit sequence, which makes 17 characters. For example, 350201 + 19 + 85 + 07 + 14
             // + 123 gives "35020119850714123". The check character then makes 18.
+            int year = ___Helper.Next(0, 50, 92), month = ___Helper.Next(0, 1, 13);
+            // The day is 1-30, but no later than the last day of that month.
             string strPinCode = String.Format("{0}19{1}{2:00}{3:00}{4:000}",
                                      _crabodistrict[___Helper.Next(0, 0, 9)],
-                                     ___Helper.Next(0, 50, 92),  //50-92
-                                     ___Helper.Next(0, 1, 13),
-                                     ___Helper.Next(0, 1, 31),
+                                     year,  //50-92
+                                     month,
+                                     ___Helper.Next(0, 1, Math.Min(31, DateTime.DaysInMonth(1900 + year, month) + 1)),
                                      ___Helper.Next(0, 1, 600));
             char[] strArray = strPinCode.ToCharArray();
             int iSum = 0;
