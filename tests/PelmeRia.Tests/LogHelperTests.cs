@@ -27,5 +27,15 @@ namespace PelmeRia.Tests
             Assert.Contains("|WARN|PelmeRia.Tests.LogHelperTests|", log);
             Assert.Contains(" warn " + message, log);
         }
+
+        [Fact]
+        public void LogsFatal()
+        {
+            var message = Guid.NewGuid().ToString();
+            LogHelper.Log(LogType.Fatal, "fatal {0}", message);
+            LogManager.Flush(TimeSpan.FromSeconds(5));
+            using (var reader = new StreamReader(new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                Assert.Matches(@"\|FATAL\|PelmeRia\.Tests\.LogHelperTests\|\S+ fatal " + message, reader.ReadToEnd());
+        }
     }
 }

@@ -78,6 +78,7 @@ namespace PelmeRia
                     log.Error(CreateMessage(message, param));
                     break;
                 case LogType.Fatal:
+                    log.Fatal(CreateMessage(message, param));
                     break;
                 default:
                     break;
