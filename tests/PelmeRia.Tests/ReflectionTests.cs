@@ -60,6 +60,12 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void ObjectsWithAnIndexerGiveTheirValues()
+        {
+            Assert.Equal(1, ReflectHelper.NameValues(new List<int> { 5 })["Count"]);
+        }
+
+        [Fact]
         public void CreateInstanceByNamePicksTheConstructorOfTheArguments()
         {
             var person = (Person)ReflectHelper.CreateInstance(typeof(Person).FullName, 42);
@@ -121,6 +127,12 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void ConvertsToANullableEnum()
+        {
+            Assert.Equal(DayOfWeek.Friday, "5".To<DayOfWeek?>());
+        }
+
+        [Fact]
         public void LooksUpEnumNamesAndValues()
         {
             Assert.Equal(DayOfWeek.Monday, EnumHelper.Parse<DayOfWeek>("monday"));
@@ -133,6 +145,13 @@ namespace PelmeRia.Tests
             Assert.Equal(6, list[6].Value);
             Assert.Equal(1, EnumHelper.GetEnumNameDic(typeof(DayOfWeek))["Monday"].Value);
             Assert.Equal(new[] { "Sunday", "Tuesday" }, EnumHelper.GetEnumNameList(typeof(DayOfWeek), "Monday", null).Take(2).Select(e => e.Name));
+        }
+
+        [Fact]
+        public void FindsEnumsByNameAndListsEveryDeclaredName()
+        {
+            Assert.Equal(DayOfWeek.Friday, EnumHelper.GetByName<DayOfWeek>("Friday"));
+            Assert.Equal(2, EnumHelper.GetEnumNameList<System.Net.HttpStatusCode>().Count(e => (int)e.Value == 300));
         }
     }
 }

@@ -772,12 +772,11 @@ namespace PelmeRia.Util
         {
             Dictionary<string, System.Net.Cookie> dic = new Dictionary<string, System.Net.Cookie>();
             // Every segment must contain '=', or pair[1] throws. This includes an empty segment
-            // after a trailing ';'. Any text after a second '=' in a segment is not part of the
-            // value.
+            // after a trailing ';'. A segment is split at its first '=' only.
             string[] array = str.Split(';');
             foreach (var item in array)
             {
-                var pair = item.Split('=');
+                var pair = item.Split(new char[] { '=' }, 2);
                 var name = pair[0].Trim();
                 var value = pair[1].Trim();
                 var cookie = new System.Net.Cookie(name, value);
@@ -899,13 +898,18 @@ namespace PelmeRia.Util
                 }
                 else if (ch == quotation)//开始引用
                 {
+                    if (needLineBreak)
+                    {
+                        jsonFormat.Append('\t', tabCount);
+                        needLineBreak = false;
+                    }
                     jsonFormat.Append(ch);
                     quotationBegin = true;
                 }
                 else
                 {
-                    // Indentation is written only before the first plain character after a line
-                    // break. The other characters on the line follow without extra tabs.
+                    // Indentation is written only before the first plain or quote character after a
+                    // line break. The other characters on the line follow without extra tabs.
                     if (needLineBreak)
                     {
                         jsonFormat.Append('\t', tabCount);
@@ -1094,11 +1098,13 @@ namespace PelmeRia.Util
             // The layout is 6 district digits, then "19", then a 2-digit year, month, day and a
             // 3-digit sequence, which makes 17 characters. For example, 350201 + 19 + 85 + 07 + 14
             // + 123 gives "35020119850714123". The check character then makes 18.
+            int year = ___Helper.Next(0, 50, 92), month = ___Helper.Next(0, 1, 13);
+            // The day is 1-30, but no later than the last day of that month.
             string strPinCode = String.Format("{0}19{1}{2:00}{3:00}{4:000}",
                                      _crabodistrict[___Helper.Next(0, 0, 9)],
-                                     ___Helper.Next(0, 50, 92),  //50-92
-                                     ___Helper.Next(0, 1, 13),
-                                     ___Helper.Next(0, 1, 31),
+                                     year,  //50-92
+                                     month,
+                                     ___Helper.Next(0, 1, Math.Min(31, DateTime.DaysInMonth(1900 + year, month) + 1)),
                                      ___Helper.Next(0, 1, 600));
             char[] strArray = strPinCode.ToCharArray();
             int iSum = 0;
