@@ -36,6 +36,16 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void SearchableCacheReadsToTheEndAndAddItemRefusesUnsortedKeys()
+        {
+            var cache = new SearchableCache();
+            cache.AddItem(new[] { At(1), At(3), At(5), At(7) });
+            int total;
+            Assert.Equal(new long[] { 5, 7 }, cache.Read(0, 9, 2, int.MaxValue, out total).Select(d => d.GetKey()));
+            Assert.Throws<ArgumentException>(() => cache.AddItem(new[] { At(5), At(1), At(3) }));
+        }
+
+        [Fact]
         public void CacheFactorySharesOneCacheAndCacheDependRaisesExpiry()
         {
             Assert.Same(CacheFactory.Create(), CacheFactory.Create());

@@ -139,12 +139,13 @@ namespace PelmeRia.Cache
             foreach (T data in datas)
             {
                 if (!first)
-                    old = data;
+                    first = true;
                 else
                 {
-                    if (data.GetKey() > old.GetKey())
+                    if (data.GetKey() < old.GetKey())
                         throw new ArgumentException("给定的序列必须是按照键从小到大排序的!");
                 }
+                old = data;
             }
             this.innerList.AddRange(datas);
         }
@@ -279,7 +280,7 @@ namespace PelmeRia.Cache
             {
                 // Trims the page to the matches left. For example, 10 matches with offset 8 and
                 // count 5 gives count 2.
-                if (offset + count > total_count)
+                if (count > total_count - offset)
                     count = (int)(total_count - offset);
 
                 return Util.CollectionHelper.ToArray(this.innerList, offset + (int)pos, count);
