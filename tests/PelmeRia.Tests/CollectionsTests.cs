@@ -95,6 +95,16 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void InterlockedQueueLooksOnlyAtItsItems()
+        {
+            var queue = new InterlockedQueue<int>(false, 4, true);
+            queue.Enqueue(5);
+            Assert.False(queue.Contains(0));
+            queue.Enqueue(0);
+            Assert.Equal(new[] { 5, 0 }, queue.ToArray());
+        }
+
+        [Fact]
         public void BucketsFillToTheirCapacityAndDropEmptiedOnes()
         {
             var buckets = new Buckets<int>(3);
@@ -125,6 +135,22 @@ namespace PelmeRia.Tests
             Assert.Equal(new[] { "0-10[10]", "0-20[20]", "30-35[5]", "33-35[2]" }, modified);
             Assert.Null(ranges.GetRange(21));
             Assert.False(ranges.HasSize(21));
+        }
+
+        [Fact]
+        public void ReusableRangeMergesAnOverlapAtEitherEndOfTheList()
+        {
+            var ranges = new ReusableRange();
+            ranges.AddRange(0, 30);
+            ranges.AddRange(5, 8);
+            ranges.GetRange(3);
+            Assert.Null(ranges.GetRange(30));
+
+            ranges = new ReusableRange();
+            ranges.AddRange(10, 30);
+            ranges.AddRange(5, 15);
+            ranges.AddRange(0, 30);
+            Assert.Equal(new[] { "0-30[30]" }, Enumerable.Range(0, ranges.Count).Select(i => ranges[i].ToString()));
         }
 
         private class Person

@@ -156,9 +156,7 @@ namespace PelmeRia.Collections
         /// <param name="value"></param>
         public void UnSafeEnqueue(T value)
         {
-            // The duplicate check scans the entire backing array, free slots included, so its cost
-            // grows with Size rather than with Count.
-            if (!unique || Array.IndexOf(array, value) == -1)
+            if (!unique || !UnsafeHas(value))
             {
                 if (head == -1)
                 {
@@ -251,7 +249,7 @@ namespace PelmeRia.Collections
         /// <param name="value"></param>
         public void UnsafePush(T value)
         {
-            if (!unique || Array.IndexOf(array, value) == -1)
+            if (!unique || !UnsafeHas(value))
             {
                 if (head == -1)
                 {
@@ -410,8 +408,7 @@ namespace PelmeRia.Collections
             if (head != -1)
             {
                 result = array[head];
-                // The slot is reset so the unique check and Contains, which scan the whole array,
-                // no longer find the removed item, and the array does not keep it alive.
+                // The slot is reset so the array does not keep the removed item alive.
                 array[head] = default(T);
                 if (head == tail)
                     head = tail = -1;
@@ -508,10 +505,21 @@ namespace PelmeRia.Collections
             bool result;
             lock (syncRoot)
             {
-                // This searches the whole backing array, including free slots.
-                result = Array.IndexOf(array, value) > -1;
+                result = UnsafeHas(value);
             }
             return result;
+        }
+
+        /// <summary>
+        /// Searches only the queued slots, head to tail, in two spans when the ring wraps.
+        /// </summary>
+        private bool UnsafeHas(T value)
+        {
+            if (head == -1)
+                return false;
+            if (tail >= head)
+                return Array.IndexOf(array, value, head, tail - head + 1) > -1;
+            return Array.IndexOf(array, value, head, size - head) > -1 || Array.IndexOf(array, value, 0, tail + 1) > -1;
         }
 
         /// <summary>

@@ -146,9 +146,13 @@ namespace PelmeRia.Collections
                         else
                             return 0;
                     }, freeItem, 1, 0, Frees_Position.Count, false);
+                    // A range before the first or after the last gets the same tests against that
+                    // end range; after the last, a miss then appends it.
+                    var front = pos_srcImg == Int64.MaxValue;
+                    if (front) pos_srcImg = Frees_Position.Count - 1;
+                    else if (pos_srcImg == Int64.MinValue) pos_srcImg = 0;
                     if (pos_srcImg >= 0 && pos_srcImg < Frees_Position.Count)
                     {
-                        var front = false;
                         while (true)
                         {
                             freeItem1 = Frees_Position[(int)pos_srcImg];
@@ -156,7 +160,7 @@ namespace PelmeRia.Collections
                             // raised.
                             if (freeItem1.Start <= freeItem.Start && freeItem1.End >= freeItem.End)
                                 return;///覆盖，丢弃本次添加的项目
-                            else if (freeItem1.Start > freeItem.Start && freeItem1.End < freeItem.End)
+                            else if (freeItem1.Start >= freeItem.Start && freeItem1.End <= freeItem.End)
                             {///在插入碎片
                                 // The new range swallows a stored one, which is dropped; the loop
                                 // runs again with the same new range.
@@ -214,8 +218,7 @@ namespace PelmeRia.Collections
                     }
                     else
                     {
-                        // The search result lies outside the list: Int64.MinValue puts the range
-                        // first, any other value appends it.
+                        // Reached only when the list has been emptied by a swallow.
                         if (pos_srcImg == Int64.MinValue)
                             Frees_Position.Insert(0, freeItem);
                         else
