@@ -104,5 +104,15 @@ namespace PelmeRia.Tests
             Assert.Equal(Enumerable.Range(0, 30), done);
             Assert.Equal(30, queue.ProcessedCount);
         }
+
+        [Fact]
+        public void TaskProcessQueueStartsAgainAfterTheSourceRanDry()
+        {
+            var done = new List<int>();
+            var batches = new Queue<IList<int>>(new IList<int>[] { new[] { 1 }, null, new[] { 2 }, null });
+            var queue = new TaskProcessQueue<int>(q => { lock (batches) return batches.Dequeue(); }, (q, tasks) => done.AddRange(tasks), 1);
+            Run(queue, done);
+            Assert.Equal(new[] { 1, 2 }, Run(queue, done));
+        }
     }
 }

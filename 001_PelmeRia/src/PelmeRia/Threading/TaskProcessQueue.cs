@@ -162,7 +162,7 @@ namespace PelmeRia.Threading
                     }
                     stoptest.Stop();
 
-                    // A null batch ends only this worker, and Processing stays true until Stop.
+                    // A null batch ends only this worker; the last one to leave clears Processing.
                     if (tasks == null)
                     {
                         break;
@@ -233,10 +233,13 @@ namespace PelmeRia.Threading
 
             finally
             {
-                // The last worker to leave raises Stopped, whether it left through Stop, a null
-                // batch or an exception.
+                // The last worker to leave clears Processing, so Start works again, and raises
+                // Stopped, whether it left through Stop, a null batch or an exception.
                 if (Interlocked.Decrement(ref this.curThreadCount) == 0)
+                {
+                    this._Processing = false;
                     OnStopped(EventArgs.Empty);
+                }
             }
         }
 
