@@ -24,5 +24,13 @@ namespace PelmeRia.Tests
             var inPlace = BC.ReplaceSymbol(new byte[] { 1, 1, 1 }, new byte[] { 1, 1 }, new byte[] { 9 });
             Assert.Equal(new byte[] { 9, 1 }, inPlace.ToArray(0, 2));
         }
+
+        [Fact]
+        public void LongStringsGetAThreeBytePrefix()
+        {
+            var text = new string('a', 16384);
+            Assert.Equal(16387, BC.GetBytes(text).Length);
+            Assert.Equal(16387, BC.ToBytes(text).Length);
+        }
     }
 }

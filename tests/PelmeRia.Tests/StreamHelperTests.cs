@@ -46,6 +46,15 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void ASolidPenReadsBack()
+        {
+            var stream = new MemoryStream();
+            stream.Write(new Pen(Color.Blue, 2));
+            stream.Position = 0;
+            Assert.Equal(2f, stream.ReadPen().Width);
+        }
+
+        [Fact]
         public void AnUnknownBrushWritesOnlyItsTagAndReadsBackAsNull()
         {
             var stream = new MemoryStream();

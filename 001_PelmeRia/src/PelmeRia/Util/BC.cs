@@ -380,11 +380,11 @@ namespace PelmeRia.Util
         public static int GetByteCount(String content)
         {
             if (content == null) content = String.Empty;
-            // The result is the encoded size including the prefix: one prefix byte up to 127 text
-            // bytes and two from 128. For example, 127 bytes give 128, and 128 bytes give 130.
+            // The result is the encoded size including the 7-bit prefix, one byte per 7 bits of the
+            // length. For example, 127 bytes give 128, 128 bytes give 130 and 16384 give 16387.
             int length = _encoding.GetByteCount(content) + 1;
-            if (length > 128)
-                length += 1;
+            for (int num = length - 1; num >= 0x80; num >>= 7)
+                length++;
             return length;
         }
         private static int Read7BitEncodedInt(byte[] buffer, ref int offset)
@@ -1225,9 +1225,9 @@ namespace PelmeRia.Util
         {
             if (content == null) content = String.Empty;
             int constentLen = _encoding.GetByteCount(content);
-            // Prefix size follows the 7-bit rule: one byte for up to 127 bytes of text, two above
-            // that. For example, 200 bytes of text give a 202-byte array.
-            int bytesLen = constentLen + (constentLen > 127 ? 2 : 1);
+            // Prefix size follows the 7-bit rule, as in GetByteCount. For example, 200 bytes of
+            // text give a 202-byte array.
+            int bytesLen = GetByteCount(content);
             byte[] result = new byte[bytesLen];
             int offset = 0;
             Write7BitEncodedInt(result, ref offset, constentLen);

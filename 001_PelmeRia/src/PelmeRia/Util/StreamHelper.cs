@@ -620,7 +620,7 @@ namespace PelmeRia.Util {
                 for (int i = 0; i < len; i++) {
                     array[i] = stream.ReadSingle();
                 }
-                pen.DashPattern = array;
+                if (len > 0) pen.DashPattern = array;
             }
             pen.DashStyle = (DashStyle)stream.ReadInt32();
             pen.EndCap = (LineCap)stream.ReadInt32();
