@@ -1,5 +1,9 @@
+using System;
+using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace PelmeRia.Tests
@@ -41,6 +45,41 @@ namespace PelmeRia.Tests
 
             Assert.Equal("Shown name", title.Description);
             Assert.Equal("Text", title.Category);
+        }
+
+        /// <summary>A console program: System.Drawing is not loaded when it builds its proxy.</summary>
+        private const string Program = @"
+public class Plain { public System.DayOfWeek Day; }
+class Program
+{
+    static void Main()
+    {
+        System.AppDomain.CurrentDomain.SetData(""built"", PelmeRia.ProxyObject.BuildProxyObject(new Plain()) != null);
+    }
+}";
+
+        [Fact]
+        public void AConsoleProgramBuildsAProxyOfAClassWithAnEnumMember()
+        {
+            // A copy of the library in a domain of its own, as in DynamicObjectLoaderTests: under Mono
+            // the test's own copy would bring along the System.Drawing this process has loaded.
+            string dir = Path.Combine(Path.GetTempPath(), "proxy-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string library = Path.Combine(dir, "PelmeRia.dll");
+            File.Copy(new Uri(typeof(ProxyObject).Assembly.CodeBase).LocalPath, library);
+            var parameters = new CompilerParameters(new[] { library }, Path.Combine(dir, "Program.exe")) { GenerateExecutable = true };
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(parameters, Program).Errors);
+            AppDomain program = AppDomain.CreateDomain("Program", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                program.ExecuteAssembly(Path.Combine(dir, "Program.exe"));
+                Assert.True((bool)program.GetData("built"));
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -45,6 +45,8 @@ namespace PelmeRia
                 parms.ReferencedAssemblies.Add(item.Location);
             }
             parms.ReferencedAssemblies.Add(type.Assembly.Location);
+            // UITypeEditor, named by the generated Editor attribute, may not be loaded yet.
+            parms.ReferencedAssemblies.Add(typeof(UITypeEditor).Assembly.Location);
             StringBuilder builder = new StringBuilder();
             int tabCount = 0;
             string className = type.Name + "___PROXY";
