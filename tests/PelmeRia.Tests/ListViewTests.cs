@@ -14,13 +14,18 @@ namespace PelmeRia.Tests
         }
 
         /// <summary>
-        /// A header click as the user makes it.
+        /// A header click as the user makes it; a repaint's request for rows as Mono makes it.
         /// </summary>
         class HeaderListView : ListView
         {
             public void ClickHeader(int column)
             {
                 OnColumnClick(new ColumnClickEventArgs(column));
+            }
+
+            public void PaintRows(int first, int last)
+            {
+                OnCacheVirtualItems(new CacheVirtualItemsEventArgs(first, last));
             }
         }
 
@@ -59,6 +64,27 @@ namespace PelmeRia.Tests
                 list.Remove(nine);
                 Assert.Null(list.GetOne(r => r.Name == "nine"));
                 Assert.True(Ui.Wait(() => view.VirtualListSize == 2));
+            }
+        }
+
+        [Fact]
+        public void ListViewDataListInsertsAtTheEndAndRepaintsAfterClear()
+        {
+            using (var form = new Form())
+            {
+                var view = new HeaderListView();
+                form.Controls.Add(view);
+                form.Show();
+                var list = new ListViewDataList<Row>(view);
+                list.Add(new Row());
+                // The view's size lags behind the list until the deferred refresh.
+                list.Insert(list.Count, new Row());
+                Assert.True(Ui.Wait(() => view.VirtualListSize == 2));
+                view.PaintRows(0, 1);
+                list.Clear();
+                Assert.True(Ui.Wait(() => view.VirtualListSize == 0));
+                // Mono repaints an empty view asking for rows 0 to -1.
+                view.PaintRows(0, -1);
             }
         }
 

@@ -200,6 +200,7 @@ namespace PelmeRia.Collections
         /// </summary>
         private void ResetCacheRange(CacheVirtualItemsEventArgs e)
         {
+            if (e.StartIndex >= view.VirtualListSize) return;
             if (VisibleStart == int.MinValue)
             {
                 VisibleStart = e.StartIndex;
@@ -519,7 +520,7 @@ namespace PelmeRia.Collections
                 lvData.LastUpdate = DateTime.Now;
                 OnAfterRetireveVirtualItem(lvData.obj, lvi, lvData.Index);
 
-                if (validate)
+                if (validate && lvData.Index < view.VirtualListSize)
                 {
                     // Only a row intersecting the client area is invalidated.
                     Rectangle rect = view.GetItemRect(lvData.Index);
