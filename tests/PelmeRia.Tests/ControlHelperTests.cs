@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PelmeRia.Util;
@@ -71,6 +72,31 @@ namespace PelmeRia.Tests
             // A second later the records are saved for the next session.
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "autoRememberTextFile.dat");
             Assert.True(Ui.Wait(() => Saved(file).Any(r => r.Text == value && r.Controls != null)));
+        }
+
+        [Fact]
+        public void RememberedValuesSaveFromTwoTimersAtOnceAndANumberComesBack()
+        {
+            // Each control kind queues its own save, so two saves can run at once.
+            var save = typeof(ControlHelper).GetMethod("SaveAutoRememberTextFile", BindingFlags.NonPublic | BindingFlags.Static);
+            new TextBox().HasRegistedRememberText(); // loads the records
+            Exception error = null;
+            ThreadStart saves = () => { try { for (int i = 0; i < 50; i++) save.Invoke(null, null); } catch (Exception e) { error = e; } };
+            var other = new Thread(saves);
+            other.Start();
+            saves();
+            other.Join();
+            Assert.Null(error);
+
+            for (int run = 0; run < 2; run++)
+                using (var form = new Form { Name = "RememberForm" })
+                {
+                    var number = new NumericUpDown { Name = "numCount" };
+                    form.Controls.Add(number);
+                    number.RegistRememberText();
+                    if (run == 0) number.Value = 42;
+                    else Assert.Equal(42, number.Value);
+                }
         }
 
         static IEnumerable<ControlHelper.AutoRememberText> Saved(string file)

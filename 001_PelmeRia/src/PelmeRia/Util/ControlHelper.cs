@@ -835,7 +835,7 @@ namespace PelmeRia.Util
                         try
                         {
                             // Text that is not valid for the control's range or format is ignored.
-                            num.Text = arh.Text;
+                            num.Value = decimal.Parse(arh.Text);
                         }
                         catch
                         {
@@ -936,12 +936,10 @@ namespace PelmeRia.Util
             byte[] b;
             lock (autoRememberTextSyncroot)
             {
-                // Only the serialization runs under the lock. Creating the directory and writing
-                // the file happen outside it, so callers waiting on the lock do not wait for disk
-                // I/O.
+                // The file is written under the lock too, so two saves never meet on its .tmp name.
                 b = SerializeHelper.Serialize(autoRememberText);
+                FileSystemHelper.WriteAllBytes(autoRememberTextFile, b, false);
             }
-            FileSystemHelper.WriteAllBytes(autoRememberTextFile, b, false);
         }
 
      /// <summary>
