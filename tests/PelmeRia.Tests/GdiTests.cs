@@ -312,20 +312,14 @@ namespace PelmeRia.Tests
             };
             var done = new bool[5, 5];
             var found = new List<int>();
-            int neighbours = 0; // after a cell is taken, the walk asks about its 8 neighbours
+            // The callback marks the cells it accepts, as RoamPixel's summary asks.
             TrackingHandler track = (ref int r, ref int c, ref int i) =>
             {
-                bool taken = neighbours == 0;
-                if (!taken)
-                    neighbours--;
-                bool open = r >= 0 && c >= 0 && r < 5 && c < 5 && m[r, c] == 1 && !done[r, c];
-                if (taken && open)
-                {
-                    done[r, c] = true;
-                    found.Add(i);
-                    neighbours = 8;
-                }
-                return open ? RoamState.CanRoam : RoamState.CanNotRoam;
+                if (r < 0 || c < 0 || r >= 5 || c >= 5 || m[r, c] == 0 || done[r, c])
+                    return RoamState.CanNotRoam;
+                done[r, c] = true;
+                found.Add(i);
+                return RoamState.CanRoam;
             };
             int row = 0, column = 0;
             GdiHelper.RoamPixel(ref row, ref column, 5, track);

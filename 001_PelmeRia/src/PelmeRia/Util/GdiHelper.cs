@@ -1157,6 +1157,9 @@ namespace PelmeRia.Util
         {
             LinkedList<int> roamed = new LinkedList<int>();
             int rindex = (int)SMath.CalcDeterminantIndex(row, column, columnCount);
+            // Each cell is asked about once, when it is reached: the start here, the others as
+            // neighbours. A refused start skips all eight neighbours.
+            RoamState state = tracking(ref row, ref column, ref rindex);
             roamed.AddLast(rindex);
             do
             {
@@ -1164,9 +1167,6 @@ namespace PelmeRia.Util
                 // first-out order.
                 int index = roamed.First.Value;
                 SMath.CalcDeterminantPosition(index, columnCount, out row, out column);
-                // The callback is asked about the current cell first. CanNotRoam skips all eight
-                // neighbours but still drops the cell from the queue.
-                RoamState state = tracking(ref row, ref column, ref index);
 
                 // 探测八个方向
                 if (state != RoamState.CanNotRoam)
@@ -1178,9 +1178,7 @@ namespace PelmeRia.Util
                         int nr = row + octreeDirection[i, 1];
                         int nc = column + octreeDirection[i, 0];
                         index = (int)SMath.CalcDeterminantIndex(nr, nc, columnCount);
-                        state = tracking(ref nr, ref nc, ref index);
-
-                        if (state == RoamState.CanRoam)
+                        if (tracking(ref nr, ref nc, ref index) == RoamState.CanRoam)
                             roamed.AddLast(index);
                     }
                 }
