@@ -28,6 +28,14 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void BareSecureAndHttpOnlyFlagsMeanTrue()
+        {
+            Cookie cookie = Cookies.Parse("a=1; Secure; HttpOnly")[0];
+            Assert.True(cookie.Secure);
+            Assert.True(cookie.HttpOnly);
+        }
+
+        [Fact]
         public void CookiesAreFoundByDomainPathAndExpiry()
         {
             var jar = new Cookies();

@@ -300,10 +300,10 @@ namespace PelmeRia.Util
                         domain = v;
                         break;
                     case "secure":
-                        secure = v;
+                        secure = v == string.Empty ? "true" : v;
                         break;
                     case "httponly":
-                        httpOnly = v;
+                        httpOnly = v == string.Empty ? "true" : v;
                         break;
                     case "max-age":
                         maxAge = v;
@@ -331,8 +331,8 @@ namespace PelmeRia.Util
                     // gives now plus one hour.
                     x.Expires = DateTime.Now.AddSeconds(Oct.ToInt32(maxAge));
                 }
-                // Convert.ToBoolean accepts only "true" or "false"; a bare "Secure" flag has no
-                // value, so v is empty and it is skipped.
+                // Convert.ToBoolean accepts only "true" or "false"; a bare "Secure" flag was
+                // taken as "true" above.
                 if (!string.IsNullOrEmpty(secure)) x.Secure = Convert.ToBoolean(secure);
                 if (!string.IsNullOrEmpty(httpOnly)) x.HttpOnly = Convert.ToBoolean(httpOnly);
             }
