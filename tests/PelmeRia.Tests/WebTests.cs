@@ -82,6 +82,18 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void AGbkPageIsSavedInItsOwnBytes()
+        {
+            using (var server = new PageServer())
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".html");
+                WebUtil.SavePage(server.Url + "gbk", file);
+                Assert.Contains(Text, File.ReadAllText(file, Encoding.GetEncoding("gbk")));
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void OutsideAspNetEveryCallerSharesOneContext()
         {
             PelmeRiaContext context = PelmeRiaContext.Current;

@@ -100,10 +100,10 @@ namespace PelmeRia.Net
             }
             using (var fs = File.Create(path))
             {
-                using (var sw = new StreamWriter(fs))
+                using (var sw = new StreamWriter(fs, Encoding.GetEncoding(28591)))
                 {
-                    // Always decodes as UTF-8; StreamWriter writes the text back out as UTF-8.
-                    sw.Write(GetResponseHtml(targetUrl));
+                    // Latin-1 keeps every byte both ways, so the page's own bytes are saved.
+                    sw.Write(GetResponseHtml(targetUrl, "ISO-8859-1"));
                 }
             }
 
