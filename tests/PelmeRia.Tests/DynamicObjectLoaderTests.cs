@@ -58,7 +58,7 @@ namespace Plugins
             }
         }
 
-        private static void Compile(string source, string output, params string[] references)
+        internal static void Compile(string source, string output, params string[] references)
         {
             var parameters = new CompilerParameters(references, output) { GenerateExecutable = output.EndsWith(".exe") };
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, source);

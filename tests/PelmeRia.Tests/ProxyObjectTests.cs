@@ -1,9 +1,7 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace PelmeRia.Tests
@@ -67,8 +65,7 @@ class Program
             Directory.CreateDirectory(dir);
             string library = Path.Combine(dir, "PelmeRia.dll");
             File.Copy(new Uri(typeof(ProxyObject).Assembly.CodeBase).LocalPath, library);
-            var parameters = new CompilerParameters(new[] { library }, Path.Combine(dir, "Program.exe")) { GenerateExecutable = true };
-            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(parameters, Program).Errors);
+            DynamicObjectLoaderTests.Compile(Program, Path.Combine(dir, "Program.exe"), library);
             AppDomain program = AppDomain.CreateDomain("Program", null, new AppDomainSetup { ApplicationBase = dir });
             try
             {
