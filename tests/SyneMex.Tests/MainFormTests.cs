@@ -118,6 +118,15 @@ namespace SyneMex.Tests
                 Assert.Equal("℉", Box(form, "J2Unit").Text);
                 Assert.Equal(GlobalConst.getUnitOption(1, "101"), Box(form, "J3Unit").Text);
             }
+            using (MainForm form = Open("SBcrew"))
+            {
+                form.osPanel.OSScrewS7Name.Checked = true;
+                Calculate(form, "-10", "40");
+                double metric = J(form, 8);
+                form.cbUnit.SelectedIndex = 1;
+                Calculate(form, "-10", "40");
+                Assert.InRange(J(form, 8), metric * 9 / 5 + 32 - 0.1, metric * 9 / 5 + 32 + 0.1);
+            }
         }
 
         [Fact]

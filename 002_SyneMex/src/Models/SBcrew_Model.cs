@@ -683,6 +683,8 @@ namespace SyneMex.Models
                 J2 = GlobalConst.translateUnitOption(0, "0", J2);
                 J24 = GlobalConst.translateUnitOption(0, "4", J24);
                 J6 = GlobalConst.translateUnitOption(0, "5", J6);
+                J8 = GlobalConst.translateUnitOption(0, "0", J8);
+                J9 = GlobalConst.translateUnitOption(0, "5", J9);
                 J3 = GlobalConst.translateUnitOption(0, "101", J3);
                 J4 = GlobalConst.translateUnitOption(0, "101", J4);
                 J17 = GlobalConst.translateUnitOption(0, "8", J17);
