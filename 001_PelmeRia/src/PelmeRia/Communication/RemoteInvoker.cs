@@ -160,30 +160,36 @@ namespace PelmeRia.Communication
         /// <returns>类实例</returns>
         public object GetObjectInstance(string typename)
         {
-            if (_invokeObjectsCache.ContainsKey(typename))
+            lock (_invokeObjectsCache)
             {
-                return _invokeObjectsCache[typename];
-            }
-
-            object obj;
-            foreach (var ass in _assemblies)
-            {
-                obj = ass.CreateInstance(typename);
-                if (obj != null)
+                if (_invokeObjectsCache.ContainsKey(typename))
                 {
-                    _invokeObjectsCache.Add(typename, obj);
-                    return obj;
+                    return _invokeObjectsCache[typename];
                 }
+
+                object obj;
+                foreach (var ass in _assemblies)
+                {
+                    obj = ass.CreateInstance(typename);
+                    if (obj != null)
+                    {
+                        _invokeObjectsCache.Add(typename, obj);
+                        return obj;
+                    }
+                }
+                //所有程序集都找不到则返回空
+                return null;
             }
-            //所有程序集都找不到则返回空
-            return null;
         }
 
         private Type GetObjectType(string typename)
         {
-            if (_invokeObjectsCache.ContainsKey(typename))
+            lock (_invokeObjectsCache)
             {
-                return _invokeObjectsCache[typename].GetType();
+                if (_invokeObjectsCache.ContainsKey(typename))
+                {
+                    return _invokeObjectsCache[typename].GetType();
+                }
             }
 
             foreach (var ass in _assemblies)
