@@ -20,11 +20,11 @@ namespace PelmeRia.Configuration {
 		#region IEnumerable<string> 成员
 
 		/// <summary>
-		/// This returns the same instance, so all enumerations share one position, and a second
-		/// foreach continues where the first stopped.
+		/// This returns a new enumerator over the same parameter, so each enumeration
+		/// starts from the first index.
 		/// </summary>
 		public IEnumerator<string> GetEnumerator() {
-			return this;
+			return new ParameterEnumator(parameterName, fieldType, provider);
 		}
 
 		#endregion
@@ -32,7 +32,7 @@ namespace PelmeRia.Configuration {
 		#region IEnumerable 成员
 
 		IEnumerator IEnumerable.GetEnumerator() {
-			return this;
+			return GetEnumerator();
 		}
 
 		#endregion
