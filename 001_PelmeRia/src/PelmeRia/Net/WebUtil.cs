@@ -56,8 +56,8 @@ namespace PelmeRia.Net
 
 
         /// <summary>
-        /// With isAsync the call returns at once and any download or file error is raised on the
-        /// thread pool thread, not to the caller.
+        /// With isAsync the call returns at once, and a download or file error is dropped on the
+        /// thread pool thread instead of reaching the caller.
         /// </summary>
         public static void SavePage(string targetUrl, string path,bool isAsync)
         {
@@ -79,7 +79,13 @@ namespace PelmeRia.Net
             if (data != null && data is string[])
             {
                 string[] parem = data as string[];
-                SavePage(parem[0],parem[1]);
+                try
+                {
+                    SavePage(parem[0],parem[1]);
+                }
+                catch (System.Exception)
+                {
+                }
             }
         }
 
@@ -94,7 +100,7 @@ namespace PelmeRia.Net
                 File.Delete(path);
             }
             var dir=Path.GetDirectoryName(path);
-            if (!Directory.Exists(dir))
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
