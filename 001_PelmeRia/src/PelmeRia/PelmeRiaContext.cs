@@ -20,16 +20,19 @@ namespace PelmeRia
                 else
                 {
                     string userName = HttpContext.Current.User.Identity.Name;
-                    // One context per user name, kept for the life of the process. Requests with
-                    // the same name share it.
-                    if (!_sessionContext.ContainsKey(userName))
+                    lock (_sessionContext)
                     {
-                        _sessionContext.Add(userName, new PelmeRiaContext(HttpContext.Current));
+                        // One context per user name, kept for the life of the process. Requests
+                        // with the same name share it.
+                        if (!_sessionContext.ContainsKey(userName))
+                        {
+                            _sessionContext.Add(userName, new PelmeRiaContext(HttpContext.Current));
+                        }
+                        // Rebound on every access so HttpContext always points at the latest
+                        // request for that user.
+                        _sessionContext[userName].HttpContext = HttpContext.Current;
+                        return _sessionContext[userName];
                     }
-                    // Rebound on every access so HttpContext always points at the latest request
-                    // for that user.
-                    _sessionContext[userName].HttpContext = HttpContext.Current;
-                    return _sessionContext[userName];
                 }
             }
         }
