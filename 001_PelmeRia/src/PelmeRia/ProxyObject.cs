@@ -164,9 +164,9 @@ namespace PelmeRia
             builder.AppendLine("set", tabCount);
             builder.AppendLine("{", tabCount);
             tabCount++;
-            // The generated setter compares with != before assigning, so a value type without an
-            // == operator (most structs) fails to compile and the whole proxy build returns null.
-            builder.AppendLine("if(value != proxiedObject.{0})".format(fieldName), tabCount);
+            // The generated setter compares with object.Equals before assigning, which compiles
+            // for every member type, including structs without an == operator.
+            builder.AppendLine("if(!object.Equals(value, proxiedObject.{0}))".format(fieldName), tabCount);
             builder.AppendLine("{", tabCount);
             tabCount++;
             builder.AppendLine("if(MemberChanged != null)", tabCount);
