@@ -33,14 +33,17 @@ namespace PelmeRia.Reflect
             List<IPropertyInfo> properties = null;
             if (cache)
             {
-                if (_cache.ContainsKey(type.FullName))
+                lock (_cache)
                 {
-                    properties = _cache[type.FullName];
-                }
-                else
-                {
-                    properties = CreateProperies(type);
-                    _cache.Add(type.FullName, properties);
+                    if (_cache.ContainsKey(type.FullName))
+                    {
+                        properties = _cache[type.FullName];
+                    }
+                    else
+                    {
+                        properties = CreateProperies(type);
+                        _cache.Add(type.FullName, properties);
+                    }
                 }
                 properties = new List<IPropertyInfo>(properties);
             }
