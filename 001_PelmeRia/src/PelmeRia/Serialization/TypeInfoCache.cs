@@ -13,8 +13,11 @@ namespace PelmeRia.Serialization
     {
         public static TypeInfo GetTypeInfo( Type targetType )
         {
-            if ( loadedTypes.ContainsKey( targetType ) )
-                return loadedTypes[ targetType ];
+            lock ( loadedTypes )
+            {
+                if ( loadedTypes.ContainsKey( targetType ) )
+                    return loadedTypes[ targetType ];
+            }
 
             TypeInfo info = new TypeInfo( );
             info.TargetType = targetType;
