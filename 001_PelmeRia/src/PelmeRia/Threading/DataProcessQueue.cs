@@ -182,7 +182,8 @@ namespace PelmeRia.Threading
                     // exceed the real queue length.
                     Interlocked.Add(ref WaitCount, -count);
                     Interlocked.Add(ref ProcessingCount, count);
-                    processer(datas);
+                    var handler = this.processer;
+                    if (handler != null) handler(datas);
                     Interlocked.Add(ref ProcessingCount, -count);
                     Interlocked.Add(ref ProcessedCount, count);
                 }
@@ -191,6 +192,9 @@ namespace PelmeRia.Threading
             {
                 // Runs even when the callback throws, so the worker slot is freed.
                 Interlocked.Decrement(ref flag);
+                bool pending;
+                lock (queue) pending = queue.Count > 0;
+                if (pending) TryProcess();
             }
         }
 
