@@ -35,6 +35,7 @@ namespace PelmeRia.Threading
         private int threadCount;
         private int curThreadCount;
         private object syncRoot = new object();
+        private volatile int generation;
         public long TaskCount;
         private long GetTaskMill;
         public long ProcessedCount;
@@ -80,6 +81,7 @@ namespace PelmeRia.Threading
                     return;
                 }
                 this._Processing = true;
+                this.generation++;
                 lastWatchCount = -1;
                 ProcessedCount = 0;
                 TaskCount = 0;
@@ -105,7 +107,7 @@ namespace PelmeRia.Threading
 
         /// <summary>
         /// Only clears Processing, and workers exit after finishing their current batch. With
-        /// waitForExit the lock is held while polling every 500 ms. Passing true from a callback
+        /// waitForExit it polls every 500 ms after releasing the lock. Passing true from a callback
         /// running on a worker never returns, because that worker's count is only released after it
         /// leaves.
         /// </summary>
@@ -118,22 +120,23 @@ namespace PelmeRia.Threading
                     return;
                 }
                 this._Processing = false;
-                if (!waitForExit)
-                    return;
-                while (this.curThreadCount > 0)
-                {
-                    Thread.Sleep(500);
-                }
+            }
+            if (!waitForExit)
+                return;
+            while (this.curThreadCount > 0)
+            {
+                Thread.Sleep(500);
             }
         }
 
         private void Process()
         {
             waitStartEvt.WaitOne();
+            int gen = this.generation;
             try
             {
                 IList<T> tasks=null;
-                while (this.Processing)
+                while (this.Processing && gen == this.generation)
                 {
                     var stoptest = new Stopwatch();
                     stoptest.Start();
