@@ -334,12 +334,12 @@ namespace PelmeRia.Util
             if (value == null) value = String.Empty;
             int sl = _encoding.GetByteCount(value);
             // The room left is the buffer tail minus the prefix reserved for it: one byte when the
-            // text takes at most 255 bytes, two bytes otherwise. When the text is longer than that
+            // text takes at most 127 bytes, two bytes otherwise. When the text is longer than that
             // room, only as many bytes as fit are copied, the cut falls on a byte and not a
             // character, and the prefix holds the shortened count.
-            if (sl > buffer.Length - bufferOffset - (sl > byte.MaxValue ? 2 : 1))
+            if (sl > buffer.Length - bufferOffset - (sl > 127 ? 2 : 1))
             {
-                sl = buffer.Length - bufferOffset - (sl > byte.MaxValue ? 2 : 1);
+                sl = buffer.Length - bufferOffset - (sl > 127 ? 2 : 1);
                 Write7BitEncodedInt(buffer,ref bufferOffset,sl);
                 byte[] str = _encoding.GetBytes(value);
                 Array.Copy(str, 0, buffer, bufferOffset, sl);
@@ -358,9 +358,9 @@ namespace PelmeRia.Util
             // Unlike the ref overload, there is no null substitution here, so null goes straight
             // to the encoder.
             int sl = _encoding.GetByteCount(value);
-            if (sl > buffer.Length - bufferOffset - (sl > byte.MaxValue ? 2 : 1))
+            if (sl > buffer.Length - bufferOffset - (sl > 127 ? 2 : 1))
             {
-                sl = buffer.Length - bufferOffset - (sl > byte.MaxValue ? 2 : 1);
+                sl = buffer.Length - bufferOffset - (sl > 127 ? 2 : 1);
                 Write7BitEncodedInt(buffer, ref bufferOffset, sl);
                 byte[] str = _encoding.GetBytes(value);
                 Array.Copy(str, 0, buffer, bufferOffset, sl);
@@ -1637,12 +1637,12 @@ namespace PelmeRia.Util
 
         public static bool ReadBit(int source, int index)
         {
-            return (source & (1 << index)) > 0;
+            return (source & (1 << index)) != 0;
         }
 
         public static bool ReadBit(Int64 source, int index)
         {
-            return (source & (1L << index)) > 0;
+            return (source & (1L << index)) != 0;
         }
 
         public static void WriteBit(ref byte target, int index, bool value)
