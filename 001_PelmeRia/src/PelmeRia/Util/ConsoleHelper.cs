@@ -123,10 +123,17 @@ namespace PelmeRia.Util
                 foreach (var d in quenes)
                 {
                     data = d;
-                    if (data.CursorTop >= 0) Console.CursorTop = data.CursorTop;
-                    if (data.CursorLeft >= 0) Console.CursorLeft = data.CursorLeft;
-                    if (data.WriteLine) Console.WriteLine(data.Format, data.Args);
-                    else Console.Write(data.Format, data.Args);
+                    try
+                    {
+                        if (data.CursorTop >= 0) Console.CursorTop = data.CursorTop;
+                        if (data.CursorLeft >= 0) Console.CursorLeft = data.CursorLeft;
+                        if (data.WriteLine) Console.WriteLine(data.Format, data.Args);
+                        else Console.Write(data.Format, data.Args);
+                    }
+                    catch (Exception)
+                    {
+                        // A message that cannot be written is skipped so the worker keeps draining the queue.
+                    }
                 }
                 
             }
