@@ -269,9 +269,9 @@ namespace PelmeRia.Util
 
                 //必须线程安全
                 if (arg.Form.InvokeRequired)
-                    Invoke(arg.Form, delegate() { arg.ToolTip.Hide(arg.Control); });
+                    Invoke(arg.Form, delegate() { arg.ToolTip.Hide(arg.Label); });
                 else
-                    arg.ToolTip.Hide(arg.Control);
+                    arg.ToolTip.Hide(arg.Label);
             }
         }
         /// <summary>
@@ -334,11 +334,10 @@ namespace PelmeRia.Util
             {
                 if (d == null)
                 {
-                    // A null entry is listed with an empty name, and the empty-text key maps to a
-                    // null item. Looking that key up and then reading .Data goes through a null
-                    // reference.
+                    // A null entry is listed with an empty name, and the empty-text key maps to
+                    // that item, whose Data is null.
                     values.Add(new ComboBoxItem() { NameLower = string.Empty, Data = d });
-                    valuesDic[string.Empty] = null;
+                    valuesDic[string.Empty] = values[values.Count - 1];
                     continue;
                 }
                 ComboBoxItem item = new ComboBoxItem() { NameLower = d.ToString().ToLower(), Data = d, RealName = d.ToString() };
@@ -483,15 +482,16 @@ namespace PelmeRia.Util
             else
             {
                 bool startWith = false;
+                int startCount = 0;
                 foreach (ComboBoxItem item in container.ComboBoxItems)
                 {
                     string key = item.NameLower;
                     // Matches are compared on the lower-cased name, in the sorted order. Items
-                    // that start with the typed text and items that only contain it are both
-                    // appended as they come, so the list is not grouped by kind of match.
+                    // that start with the typed text are placed first, followed by items that
+                    // only contain it.
                     if (key.StartsWith(text))
                     {
-                        box.Items.Add(item.Data);
+                        box.Items.Insert(startCount++, item.Data);
                         startWith = true;
                     }
                     else
@@ -1215,7 +1215,7 @@ namespace PelmeRia.Util
                 ctl.Dock = DockStyle.Fill;
                 parentFrm.Controls.Add(ctl);
             }
-            if (dialog)
+            if (dialog && !parentFrm.Visible)
                 parentFrm.ShowDialog();
             else
                 parentFrm.Show();
@@ -1253,12 +1253,15 @@ namespace PelmeRia.Util
                     // loop.
                     Application.AddMessageFilter(hotkeyFilter);
                 }
-                // The id is the delegate's hash code. Passing the same delegate again returns the
-                // existing id without calling RegisterHotKey again, and 0 signals that
-                // registration failed.
-                int id = function.GetHashCode();
-                if (hotkeyFilter.functions.ContainsKey(id))
-                    return id;
+                // The id is the lowest free positive number. Passing the same delegate again
+                // returns the existing id without calling RegisterHotKey again, and 0 signals
+                // that registration failed.
+                foreach (KeyValuePair<Int32, VoidMethodInvoker> kv in hotkeyFilter.functions)
+                    if (kv.Value.Equals(function))
+                        return kv.Key;
+                int id = 1;
+                while (hotkeyFilter.functions.ContainsKey(id))
+                    id++;
                 // The HotKeyModifiers value is passed as the raw fsModifiers flags of
                 // RegisterHotKey.
                 bool registFlag = RegisterHotKey(hWnd, id, (uint)modifiers, vk);
@@ -1299,7 +1302,7 @@ namespace PelmeRia.Util
                 {
                     case 0x0312:   //WM_HOTKEY 处理信息 
                         // For WM_HOTKEY, wParam carries the id given to RegisterHotKey, which is
-                        // the delegate hash used as the dictionary key.
+                        // the id used as the dictionary key.
                         Int32 eid = m.WParam.ToInt32(); //获取事件   
                         if (functions.ContainsKey(eid))
                         {
