@@ -48,7 +48,7 @@ namespace PelmeRia.Util
 
         public class Request
         {
-            public int RequestType;
+            public int RequestType { get; set; }
             public bool IsCompressedArg;
             public bool IsErrorMessage;
             public object Argument;
