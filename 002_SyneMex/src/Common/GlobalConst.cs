@@ -205,9 +205,9 @@ namespace SyneMex.Common
 					// is split on the comma, so the numbers must use a dot decimal separator or
 					// the comma split breaks them apart.
 					String[] tempStr = resStr[i].Replace("(", "").Replace(")", "").Split(',');
-					// float.Parse uses the current culture, so on a comma-decimal system "12.5"
-					// may not parse as intended.
-					alimits.Add(new Vector(float.Parse(tempStr[0]), float.Parse(tempStr[1])));
+					// float.Parse uses the invariant culture, so "12.5" is read the same on every
+					// system.
+					alimits.Add(new Vector(float.Parse(tempStr[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(tempStr[1], System.Globalization.CultureInfo.InvariantCulture)));
 				}
 				return alimits;
 			}
