@@ -142,11 +142,11 @@ namespace SyneMex.Common
                 return 0;
             }
 
-            // Position along x0->x1. In the example above it is (0-(-2))/4=0.5. It has no
-            // tolerance, unlike the edge test.
+            // Position along x0->x1. In the example above it is (0-(-2))/4=0.5. It uses the
+            // same tolerance as the edge test.
             next = (this.vCross(x0, enext) - this.vCross(y0, enext)) / denom;
 
-            if (next < 0 || next > 1)
+            if (next < -tol || next > 1 + tol)
             { // segments don't intersect in the point as we have just computed it
                 return -1;
             }
