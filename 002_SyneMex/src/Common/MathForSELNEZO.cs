@@ -27,7 +27,8 @@ namespace SyneMex.Common
             // MartinHowEnthalpy, and the units must agree with the scaled Pc.
             double R = 82.055;
             // Exponent factor of the temperature terms, which take the form exp(-Em*T/Tc).
-            // MartinHowEnthalpy repeats this value as -5.475/TC, so the two must change together.
+            // MartinHowEnthalpy repeats this value as -5.475/(TC + 273.15), so the two must change
+            // together.
             double Em = 5.475;
             // Divisor for the second reference volume RRT = Vc/K - B, used in the A2 and A3 fits.
             double K = 1.8;
@@ -105,7 +106,7 @@ namespace SyneMex.Common
             // A2 is solved from the Lnp constraint at both val2 and RRT. It uses A0, so it must
             // follow A0.
             A2 = (Lnp * Math.Pow(val2, 5) - Lnp * L * Math.Pow(RRT, 5)) / (Math.Pow(val2, 2) - Math.Pow(RRT, 2))
-                - A0 * (Math.Pow(val2, 3) + Math.Pow(RRT, 3)) / (Math.Pow(val2, 2) - Math.Pow(RRT, 2))
+                - A0 * (Math.Pow(val2, 3) - Math.Pow(RRT, 3)) / (Math.Pow(val2, 2) - Math.Pow(RRT, 2))
                 - R * (Math.Pow(val2, 2) + Math.Pow(RRT, 2));
 
 
@@ -188,7 +189,7 @@ namespace SyneMex.Common
             double V2 = mgv.V;
             // Same exponent factor as Em in MartinHowConstant. val3 is the exp term shared by all
             // coefficient groups.
-            double val2 = -5.475 / mgv.TC;
+            double val2 = -5.475 / (mgv.TC + 273.15);
             double val3 = Math.Exp(val2 * TT30);
             double A0;
             double A2;
