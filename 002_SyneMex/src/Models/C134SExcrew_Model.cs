@@ -856,6 +856,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int kEr = 0;
+            this.kError = 0;
             this.strTipsChinese = "";
             this.strTipsEnglish = "";
             this.strTipsArabic = "";
