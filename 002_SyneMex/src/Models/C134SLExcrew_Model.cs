@@ -34,7 +34,7 @@ namespace SyneMex.Models
         private int iRound2 = 2;      //数据显示默认保留小数点后2位
         /// <summary>
         /// Set to 1 by isLimited when the application range or the discharge temperature check
-        /// fails. Nothing shown here sets it back to 0.
+        /// fails. isLimited sets it back to 0 at the start of each check.
         /// </summary>
         public int kError = 0;         //0 数据正常 1 数据不正常 不显示相关参数
 
@@ -564,6 +564,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int error = 0;	//默认通过
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
