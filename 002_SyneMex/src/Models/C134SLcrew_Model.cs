@@ -531,6 +531,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int isError = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -684,8 +685,8 @@ namespace SyneMex.Models
             catch (Exception) { }
 
             // On a hard error the numeric results are zeroed so they cannot be read as valid, and
-            // kError is set. J10 is set to 76 instead of 0, and kError is never reset to 0 in the
-            // code shown.
+            // kError is set. J10 is set to 76 instead of 0, and kError is reset to 0 at the start
+            // of each check.
             if (isError == 1)
             {
                 kError = 1;
