@@ -753,6 +753,7 @@ namespace SyneMex.Models
         {
 
             int res = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -786,7 +787,7 @@ namespace SyneMex.Models
             try
             {
                 System.Collections.Generic.Dictionary<string, string> varPrototypeAttribute;
-                varPrototypeAttribute = xmlReader.getnodeAttrList("/root/Products/" + productType + "/Product", S1, "TechnicalData", "Chinese");
+                varPrototypeAttribute = xmlReader.getnodeAttrList("/root/Products/" + productType + "/Product", s1_protype, "TechnicalData", "Chinese");
                 string x;
                 x = "";
                 double cutV;
@@ -857,7 +858,7 @@ namespace SyneMex.Models
             // run. J8, J9, J10, J17, J41 and J80 to J88 keep their values.
             if (res == 1)
             {
-                // kError is only ever set to 1 in the code shown, never back to 0.
+                // kError is set to 1 here and cleared at the start of each check.
                 kError = 1;
                 J01 = 0;
                 J1 = 0;
