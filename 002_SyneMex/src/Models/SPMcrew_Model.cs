@@ -672,6 +672,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int limitedFlage = 0;
+            this.kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -894,6 +895,7 @@ namespace SyneMex.Models
             double h = 0;
             double t = 0;
 
+            J1 = 0;
             if (s7 == 'N')
             {
                 // Suction is superheated by s8 above s10 at pressure J4, or is saturated vapour at
