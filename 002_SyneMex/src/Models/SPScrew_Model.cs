@@ -561,6 +561,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int flag = 0;
+            this.kError = 0;
             this.strTipsChinese = "";
             this.strTipsEnglish = "";
             this.strTipsArabic = "";
