@@ -252,6 +252,7 @@ namespace SyneMex.Models
             isJ86 = 0;
             isJ87 = 0;
             isJ88 = 0;
+            isJ89 = 0;
             isJ1iso = 0;
             isJetae = 0;
             ist2c = 0;
@@ -1177,10 +1178,10 @@ namespace SyneMex.Models
                     getJ3();
                 if (isJ4 == 0)
                     getJ4();
-                // A result of infinity or NaN is possible here. The natural log of J3/J4 is zero
-                // when J3 equals J4, and J3 is 0 when S7 is not 'N', which makes the log
-                // undefined.
-                J40 = 1 / (1 - Math.Log((S5 + 273.15) / (S10 + S8 + 273.15)) / Math.Log(J3 / J4));
+                // A result of infinity or NaN is possible here. The natural log of the pressure
+                // ratio is zero when the discharge pressure equals J4. When S7 is not 'N', the
+                // discharge pressure is taken from S3.
+                J40 = 1 / (1 - Math.Log((S5 + 273.15) / (S10 + S8 + 273.15)) / Math.Log((s7 == 'N' ? J3 : S3) / J4));
                 isJ40 = 1;
                 return 1;
             }
