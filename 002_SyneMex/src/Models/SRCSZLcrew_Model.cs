@@ -864,6 +864,7 @@ namespace SyneMex.Models
             // difference, oil temperature and current checks add a message only when flag is still
             // 0, and they never trigger the zeroing at the end.
             int flag = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -1022,7 +1023,7 @@ namespace SyneMex.Models
                
             }
             // When flag is set, results are reset to fixed values (mostly 0, with J10 = 76 and J21
-            // = "L"), and kError stays at 1 because nothing here sets it back to 0.
+            // = "L"), and kError is set to 1.
             if (flag == 1)
             {
                 kError = 1;
