@@ -1911,12 +1911,15 @@ namespace SyneMex.Models
             double tm = 0, pm = 0, hm = 0, t4u = 0, h4u = 0;
             double A = 1, B = 0;
             double vs = 0, ss = 0, t2s = 0, Rg = 0;
+            double tPrev = double.NaN;
 
-            // A starts at 1 and B at 0, which forces at least one pass. The loop has no iteration
-            // limit and stops only when the two ratios agree within 0.01.
+            // A starts at 1 and B at 0, which forces at least one pass. The loop stops when the
+            // two ratios agree within 0.01 or when the bracket can no longer be halved.
             while (Math.Abs(A - B) > 0.01)
             {
                 tm = (tHigh + tLow) / 2;
+                if (tm == tPrev) break;
+                tPrev = tm;
                 pm = rfp.Pressure(refpropName, "Tvap", "SI", tm);
                 if (s14 == 0)
                     hm = rfp.Enthalpy(refpropName, "Tvap", "SI", tm);
@@ -1941,7 +1944,7 @@ namespace SyneMex.Models
                 t2s = rfp.Temperature(refpropName, "PS", "SI", J3 / 10, ss);
 
                 //气体常数
-                Rg = 8.134 / rfp.MolarMass(refpropName) * 1000;
+                Rg = 8.314 / rfp.MolarMass(refpropName) * 1000;
                 // B is a second estimate of the same ratio from the suction volume, the pressure
                 // lift and J40. The factors 10^6 and 10^5 put pm and J4 on one pressure scale.
                 B = 0.4 * vs * (pm * Math.Pow(10, 6) - J4 * Math.Pow(10, 5) * Math.Pow(vi, J40)) / (Rg * J40 * vi * tm);
