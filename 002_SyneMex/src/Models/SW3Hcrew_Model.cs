@@ -473,6 +473,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int isElegle = 0;//是否在使用界限之内
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
