@@ -208,6 +208,7 @@ namespace SyneMex.Models
 			// Every cached flag below must be reset before a new run. Otherwise a getter whose
 			// flag is still 1 returns the previous selection's value without recomputing.
 			refpropMainDic = refpropMD;
+			kError = 0;
 			isJ1 = 0;
 			isJ01 = 0;
 			isJ2 = 0;
@@ -461,8 +462,8 @@ namespace SyneMex.Models
 		/// <summary>
 		/// Only the envelope check and the discharge check set iShow. The pressure-difference,
 		/// oil-temperature and current checks add text only while iShow is still 0. When iShow is
-		/// 1, the main outputs are zeroed and kError is set. kError is never cleared in this
-		/// method.
+		/// 1, the main outputs are zeroed and kError is set. getAllOutIndexs clears kError before
+		/// each run.
 		/// </summary>
 		public void isLimited()
 		{
