@@ -848,6 +848,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int error = 0; //error = 1则有问题，计算全部为0
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
