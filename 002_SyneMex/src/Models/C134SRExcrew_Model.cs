@@ -950,6 +950,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int error = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -1086,8 +1087,8 @@ namespace SyneMex.Models
             }
             #region 报错时动态赋值
             // On a hard error the results are zeroed so the caller cannot show invalid performance
-            // data. J10 is set to a fixed 76 instead of 0. kError is set here and is never cleared
-            // by any method.
+            // data. J10 is set to a fixed 76 instead of 0. kError is set here and cleared at the
+            // start of each check.
             if (error == 1)
             {
                 kError = 1;

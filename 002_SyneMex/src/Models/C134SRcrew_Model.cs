@@ -526,6 +526,7 @@ namespace SyneMex.Models
             // hints are added only while no error has been flagged.
             int iError = 0;
 
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

@@ -823,6 +823,7 @@ namespace SyneMex.Models
         {
             int kLimited = 0;
 
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -976,8 +977,8 @@ namespace SyneMex.Models
             { }
 
 
-            // A hard limit zeros the outputs and sets J10 to 76. kError is never reset to 0 in
-            // this class.
+            // A hard limit zeros the outputs and sets J10 to 76. kError is cleared at the start of
+            // each check.
             if (kLimited == 1)
             {
                 kError = 1;

@@ -741,6 +741,7 @@ namespace SyneMex.Models
             int isOver = 0;/*是否超限*/
 
             // The strings are cleared first so that repeated runs do not pile up messages.
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

@@ -1074,6 +1074,7 @@ namespace SyneMex.Models
             // n marks a hard error (envelope or discharge temperature). The soft warnings below
             // are only added while n is still 0, so a hard error suppresses them.
             int n = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

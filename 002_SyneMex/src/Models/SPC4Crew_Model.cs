@@ -626,6 +626,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int index = 0;//0:正常；1：超限；
+            this.kError = 0;
             this.strTipsChinese = "";
             this.strTipsEnglish = "";
             this.strTipsArabic = "";

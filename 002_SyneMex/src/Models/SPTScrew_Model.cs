@@ -389,6 +389,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int iError = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
@@ -496,8 +497,8 @@ namespace SyneMex.Models
                 }
             }
             catch (Exception e1) { }
-            // Outside the envelope, the performance results are zeroed and kError is latched to 1.
-            // Nothing in this class resets kError. J13, J41 and J43/J44 keep their values.
+            // Outside the envelope, the performance results are zeroed and kError is set to 1 until
+            // the next check clears it. J13, J41 and J43/J44 keep their values.
             if (iError == 1)
             {
                 kError = 1;

@@ -621,6 +621,7 @@ namespace SyneMex.Models
             // 1 once the point is outside the envelope. It also suppresses the current warning, so
             // at most one of the two messages is produced.
             int iXygf = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

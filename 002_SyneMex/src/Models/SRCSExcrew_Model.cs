@@ -548,6 +548,7 @@ namespace SyneMex.Models
     public void isLimited()
     {
       int num = 0;
+      this.kError = 0;
       this.strTipsChinese = "";
       this.strTipsEnglish = "";
       this.strTipsArabic = "";
@@ -660,8 +661,8 @@ namespace SyneMex.Models
       catch (System.Exception)
       {
       }
-      // Without a hard limit, the calculated values and any hints are kept. kError is not reset
-      // here, so it is only ever set, never cleared.
+      // Without a hard limit, the calculated values and any hints are kept, and kError stays
+      // at the 0 set at the start of the check.
       if (num != 1)
         return;
       this.kError = 1;

@@ -840,6 +840,7 @@ namespace SyneMex.Models
             int num_ss = 0;
             // All six language strings are cleared together so the messages stay parallel in every
             // language.
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

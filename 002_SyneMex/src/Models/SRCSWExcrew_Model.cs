@@ -493,6 +493,7 @@ namespace SyneMex.Models
             var kLimitedSWMax = 0;
             // All six language strings are cleared and appended in parallel so they stay aligned
             // message for message.
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

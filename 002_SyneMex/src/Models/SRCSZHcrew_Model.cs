@@ -842,6 +842,7 @@ namespace SyneMex.Models
         public void isLimited()
         {
             int isError = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";

@@ -1086,6 +1086,7 @@ namespace SyneMex.Models
             int flag1 = 0;
             // All six message strings are cleared first, so the texts describe only the latest
             // call.
+            this.kError = 0;
             this.strTipsChinese = "";
             this.strTipsEnglish = "";
             this.strTipsArabic = "";
@@ -1264,8 +1265,8 @@ namespace SyneMex.Models
             {
             }
             // On a hard-limit breach the listed outputs are zeroed and J10 is set to 76.00.
-            // Outputs not listed keep their computed values. kError is set here but never reset to
-            // 0 by this method.
+            // Outputs not listed keep their computed values. kError is set here and cleared at the
+            // start of this method.
             if (flag1 == 1)
             {
                 this.kError = 1;

@@ -1240,6 +1240,7 @@ namespace SyneMex.Models
             // lubrication and oil-temperature notes are advisory, and they are added only when no
             // error has been found.
             int errorYes = 0;
+            kError = 0;
             strTipsChinese = "";
             strTipsEnglish = "";
             strTipsArabic = "";
