@@ -705,7 +705,7 @@ namespace SyneMex.Models
 
                 // Attribute lookup failures are caught by the outer catch below. Missing data
                 // silently skips the current check.
-                Dictionary<String, String> vectorMaxMin = xmlReader.getnodeAttrList("/root/Products/" + productType + "/Product", S1, "TechnicalData", "Chinese");
+                Dictionary<String, String> vectorMaxMin = xmlReader.getnodeAttrList("/root/Products/" + productType + "/Product", s1_protype, "TechnicalData", "Chinese");
                 string atrr_temp = "";
                 double d_a = 0;
                 foreach (KeyValuePair<string, string> p in vectorMaxMin)
