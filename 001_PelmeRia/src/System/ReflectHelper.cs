@@ -182,39 +182,42 @@ namespace System
         {
             // Expressions with the same text share an entry even when written in different places.
             var key = typeof(TObject).FullName + ":" + expression.ToString();
-            if (!_cache.ContainsKey(key))
+            lock (_cache)
             {
-                var member = expression.Body;
-                Dictionary<string, IPropertyInfo> result = new Dictionary<string, IPropertyInfo>();
-                switch (member.NodeType)
+                if (!_cache.ContainsKey(key))
                 {
-                    case ExpressionType.MemberAccess:
-                        MemberExpression exp = member as MemberExpression;
-                        var info = CreatePropertyName(exp);
-                        result.Add(info.Key, new NPropertyInfo(info.Value));
-                        break;
-                    case ExpressionType.New:
-                        NewExpression nExp = (NewExpression)member;
-                        // Arguments of an anonymous new that are not member accesses are skipped
-                        // without error.
-                        foreach (var v in nExp.Arguments)
-                        {
-                            if (v.NodeType == ExpressionType.MemberAccess)
+                    var member = expression.Body;
+                    Dictionary<string, IPropertyInfo> result = new Dictionary<string, IPropertyInfo>();
+                    switch (member.NodeType)
+                    {
+                        case ExpressionType.MemberAccess:
+                            MemberExpression exp = member as MemberExpression;
+                            var info = CreatePropertyName(exp);
+                            result.Add(info.Key, new NPropertyInfo(info.Value));
+                            break;
+                        case ExpressionType.New:
+                            NewExpression nExp = (NewExpression)member;
+                            // Arguments of an anonymous new that are not member accesses are skipped
+                            // without error.
+                            foreach (var v in nExp.Arguments)
                             {
-                                var mexp = v as MemberExpression;
-                                var pro = CreatePropertyName(mexp);
-                                result.Add(pro.Key, new NPropertyInfo(pro.Value));
+                                if (v.NodeType == ExpressionType.MemberAccess)
+                                {
+                                    var mexp = v as MemberExpression;
+                                    var pro = CreatePropertyName(mexp);
+                                    result.Add(pro.Key, new NPropertyInfo(pro.Value));
+                                }
                             }
-                        }
-                        break;
-                    default:
-                        result = null;
-                        // Nothing is cached for unsupported expressions, so they throw every time.
-                        throw new Exception(string.Concat("无法识别的表达式:", key));
+                            break;
+                        default:
+                            result = null;
+                            // Nothing is cached for unsupported expressions, so they throw every time.
+                            throw new Exception(string.Concat("无法识别的表达式:", key));
+                    }
+                    _cache.Add(key, result);
                 }
-                _cache.Add(key, result);
+                return _cache[key];
             }
-            return _cache[key];
         }
 
         /// <summary>

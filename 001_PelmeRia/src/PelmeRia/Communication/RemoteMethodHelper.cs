@@ -28,17 +28,14 @@ namespace PelmeRia.Communication
         /// <returns></returns>
         public static Dictionary<string, RemoteMethodInfo> GetAjaxMethods(Type type)
         {
-            //if returns from cache
-            if (AjaxMethodsMap.ContainsKey(type))
-            {
-                return AjaxMethodsMap[type];
-            }
-
             //lock the cache object
             lock (AjaxMethodsMap)
             {
-                // Two callers may both miss the cache and build the map for the same type. The
-                // second result overwrites the first.
+                //if returns from cache
+                if (AjaxMethodsMap.ContainsKey(type))
+                {
+                    return AjaxMethodsMap[type];
+                }
                 AjaxMethodsMap[type] = InternalGetAjaxMethods(type);
                 return AjaxMethodsMap[type];
             }
