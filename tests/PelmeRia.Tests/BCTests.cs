@@ -32,5 +32,16 @@ namespace PelmeRia.Tests
             Assert.Equal(16387, BC.GetBytes(text).Length);
             Assert.Equal(16387, BC.ToBytes(text).Length);
         }
+
+        [Fact]
+        public void AStringOf200BytesIsCutToFitItsTwoBytePrefixInTheBuffer()
+        {
+            var buffer = new byte[201];
+            int offset = 0;
+            BC.Write(new string('a', 200), buffer, ref offset);
+            Assert.Equal(201, offset);
+            offset = 0;
+            Assert.Equal(new string('a', 199), BC.ToString(buffer, ref offset));
+        }
     }
 }

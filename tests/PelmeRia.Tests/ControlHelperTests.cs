@@ -20,9 +20,10 @@ namespace PelmeRia.Tests
                 var log = new TextBox { Multiline = true };
                 var label = new Label();
                 var combo = new ComboBox();
+                var fruit = new ComboBox();
                 var hint = new TextBox();
                 var other = new TextBox();
-                form.Controls.AddRange(new Control[] { log, label, combo, hint, other });
+                form.Controls.AddRange(new Control[] { log, label, combo, fruit, hint, other });
                 form.Show();
 
                 var worker = new Thread(() =>
@@ -40,6 +41,11 @@ namespace PelmeRia.Tests
                 combo.Text = "ap";
                 Assert.Equal(new object[] { "Apple", "apricot" }, combo.Items.Cast<object>());
                 Assert.Equal("Apple", combo.GetSearchableComboValue<string>());
+                // A name that starts with the text comes before one that only holds it.
+                fruit.RegistSearchableCombo(new[] { "Grape", "Pear" });
+                fruit.Text = "p";
+                Assert.Equal(new object[] { "Pear", "Grape" }, fruit.Items.Cast<object>());
+                Assert.Equal("Pear", fruit.GetSearchableComboValue<string>());
 
                 hint.RegistDescriptionText("请输入名称");
                 Assert.Equal("请输入名称", hint.Text);

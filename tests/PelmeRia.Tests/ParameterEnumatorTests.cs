@@ -24,6 +24,7 @@ namespace PelmeRia.Tests
                 new ListProvider(80, null), new ListProvider(1, 2, 3));
             var first = new List<string>(enumator);
             Assert.Equal(new[] { "80", "2", "3" }, first);
+            Assert.Equal(first, new List<string>(enumator));
 
             enumator.Reset();
             Assert.Equal(first, new List<string>(enumator));

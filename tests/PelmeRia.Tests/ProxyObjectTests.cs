@@ -13,6 +13,8 @@ namespace PelmeRia.Tests
         public string Title { get; set; }
         [NoneProxy]
         public int Hidden;
+        // A struct without an == operator.
+        public System.Collections.DictionaryEntry Entry;
     }
 
     public class ProxyObjectTests
@@ -34,6 +36,7 @@ namespace PelmeRia.Tests
             Assert.Equal(new[] { "Width:1->5", "Title:old->new" }, changes);
             Assert.Equal(5, shape.Width);
             Assert.Null(members["Hidden"]);
+            Assert.NotNull(members["Entry"]);
         }
 
         [Fact]

@@ -96,6 +96,25 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void TaskProcessQueueStopAndWaitLetsAWorkerStopItself()
+        {
+            var inBatch = new ManualResetEvent(false);
+            var queue = new TaskProcessQueue<int>(Source(5), (q, tasks) =>
+            {
+                inBatch.Set();
+                Thread.Sleep(300);
+                throw new InvalidOperationException("processor");
+            }, 1);
+            queue.TaskException += (q, ex, tasks) => TaskExceptionSwitch.StopTask;
+            queue.Start();
+            Assert.True(inBatch.WaitOne(5000));
+            // The worker's handler answers StopTask while Stop(true) waits for that worker.
+            var stopper = new Thread(() => queue.Stop(true)) { IsBackground = true };
+            stopper.Start();
+            Assert.True(stopper.Join(5000));
+        }
+
+        [Fact]
         public void TaskProcessQueueWithoutHandlerGoesOnAfterASourceException()
         {
             var done = new List<int>();
