@@ -178,19 +178,19 @@ namespace PelmeRia.Util {
             // At the end of the stream the length reads as 0, which ReadString turns into an empty
             // string.
             if (stream.Position >= stream.Length) return 0;
-            byte num3;
-            int num = 0;
-            int num2 = 0;
+            byte b;
+            int count = 0;
+            int shift = 0;
             do {
                 if (stream.Position >= stream.Length)
                     break;
-                num3 = (byte)stream.ReadByte();
+                b = (byte)stream.ReadByte();
                 // This rebuilds the value low group first, the reverse of Write7BitEncodedInt.
                 // Reading stops at a byte without the high bit or at the end of the stream.
-                num |= (num3 & 0x7f) << num2;
-                num2 += 7;
-            } while ((num3 & 0x80) != 0);
-            return num;
+                count |= (b & 0x7f) << shift;
+                shift += 7;
+            } while ((b & 0x80) != 0);
+            return count;
         }
 
         /**//// <summary>
@@ -202,17 +202,17 @@ namespace PelmeRia.Util {
         static int Read7BitEncodedInt(byte[] buffer, ref int offset) {
             if (offset < 0 || offset >= buffer.Length)
                 return 0;
-            byte num3;
-            int num = 0;
-            int num2 = 0;
+            byte b;
+            int count = 0;
+            int shift = 0;
             do {
                 if (offset >= buffer.Length)
                     break;
-                num3 = buffer[offset++];
-                num |= (num3 & 0x7f) << num2;
-                num2 += 7;
-            } while ((num3 & 0x80) != 0);
-            return num;
+                b = buffer[offset++];
+                count |= (b & 0x7f) << shift;
+                shift += 7;
+            } while ((b & 0x80) != 0);
+            return count;
         }
 
         /**//// <summary>
@@ -1180,12 +1180,12 @@ namespace PelmeRia.Util {
                 Write(stream, bytes, 0, bytes.Length);
             } else {
                 bytes = new byte[0x400];
-                var num = count / 0x400;
-                var num2 = count % 0x400;
-                for (var i = 0; i < num; i++) {
+                var blocks = count / 0x400;
+                var rest = count % 0x400;
+                for (var i = 0; i < blocks; i++) {
                     Write(stream, bytes, 0, 0x400);
                 }
-                Write(stream, bytes, 0, (int)num2);
+                Write(stream, bytes, 0, (int)rest);
             }
         }
 
@@ -1201,12 +1201,12 @@ namespace PelmeRia.Util {
                 Write(stream, bytes, 0, bytes.Length);
             } else {
                 bytes = new byte[0x400];
-                var num = count / 0x400;
-                var num2 = count % 0x400;
-                for (var i = 0; i < num; i++) {
+                var blocks = count / 0x400;
+                var rest = count % 0x400;
+                for (var i = 0; i < blocks; i++) {
                     Write(stream, bytes, 0, 0x400);
                 }
-                Write(stream, bytes, 0, num2);
+                Write(stream, bytes, 0, rest);
             }
         }
 
@@ -1229,12 +1229,12 @@ namespace PelmeRia.Util {
                 for (var i = 0; i < bytes.Length; i++) {
                     bytes[i] = fill;
                 }
-                var num = count / 0x400;
-                var num2 = count % 0x400;
-                for (var i = 0; i < num; i++) {
+                var blocks = count / 0x400;
+                var rest = count % 0x400;
+                for (var i = 0; i < blocks; i++) {
                     Write(stream, bytes, 0, 0x400);
                 }
-                Write(stream, bytes, 0, num2);
+                Write(stream, bytes, 0, rest);
             }
         }
 
@@ -1257,12 +1257,12 @@ namespace PelmeRia.Util {
                 for (var i = 0; i < bytes.Length; i++) {
                     bytes[i] = fill;
                 }
-                var num = count / 0x400;
-                var num2 = (int)(count % 0x400);
-                for (var i = 0; i < num; i++) {
+                var blocks = count / 0x400;
+                var rest = (int)(count % 0x400);
+                for (var i = 0; i < blocks; i++) {
                     Write(stream, bytes, 0, 0x400);
                 }
-                Write(stream, bytes, 0, num2);
+                Write(stream, bytes, 0, rest);
             }
         }
 
