@@ -93,10 +93,7 @@ namespace PelmeRia.Threading
                 for (int i = 0; i < this.threadCount; i++)
                 {
                     Interlocked.Increment(ref this.curThreadCount);
-                    WaitCallback callBack=null;
-                    if(callBack==null)
-                        callBack = s => this.Process();
-                    ThreadPool.QueueUserWorkItem(callBack);
+                    ThreadPool.QueueUserWorkItem(s => this.Process());
                 }
                 this.OnStarted(EventArgs.Empty);
                 // Workers block on this event, so Started is always raised before any task is
@@ -218,12 +215,12 @@ namespace PelmeRia.Threading
                                 // Example: 5000 processed, 3000 at the last sample and 2000 ms
                                 // elapsed give 1000 per second. This is double division, so a zero
                                 // divisor yields Infinity or NaN instead of throwing.
-                                this.CurProcessRate = (double)((double)cur / (double)watch2.ElapsedMilliseconds * 1000);
+                                this.CurProcessRate = (double)cur / watch2.ElapsedMilliseconds * 1000;
                                 watch2.Restart();
-                                this.AveProcessRate = (double)((double)ProcessedCount / (double)watch1.ElapsedMilliseconds * 1000);
+                                this.AveProcessRate = (double)ProcessedCount / watch1.ElapsedMilliseconds * 1000;
                                 // TaskRate is tasks per second of time spent inside GetTask, not
                                 // wall-clock time.
-                                this.TaskRate = (double)((double)TaskCount / (double)GetTaskMill * 1000);
+                                this.TaskRate = (double)TaskCount / GetTaskMill * 1000;
                             }
                         }
                         finally
