@@ -374,8 +374,8 @@ namespace SyneMex.Models
       System.Console.WriteLine(" S1=" + this.S1 + " S2=" + (object) this.S2 + " S3=" + (object) this.S3 + " S4=" + (object) this.S4 + " S5=" + (object) this.S5 + " S6=" + (object) this.S6 + " S7=" + (object) this.S7 + " S8=" + (object) this.S8 + " S9=" + (object) this.S9 + " S10=" + (object) this.S10 + " S11=" + (object) this.S11 + " S12=" + (object) this.S12 + " S13=" + this.S13 + " S14=" + (object) this.S14 + " S15=" + (object) this.S15 + " S16=" + (object) this.S16 + " S17=" + string.Format("{0}", (object) this.S17) + " S18=" + (object) this.S18 + " S19=" + (object) this.S19 + " S20=" + (object) this.S20);
       // S5 and S10 are saved here and put back after J42. Every value from J1 to J42 is worked out
       // from the adjusted temperatures. J80 to J88 then echo the values the caller entered.
-      double s5 = this.S5;
-      double s10 = this.S10;
+      double callerS5 = this.S5;
+      double callerS10 = this.S10;
       // S5 must be replaced before S10. getS10Show caches J3 and J10, and those are read from S5,
       // so the order fixes which temperature the cache holds.
       this.S5 = this.getS5Show();
@@ -428,8 +428,8 @@ namespace SyneMex.Models
       this.getJ40();
       this.getJ41();
       this.getJ42();
-      this.S5 = s5;
-      this.S10 = s10;
+      this.S5 = callerS5;
+      this.S10 = callerS10;
       // These run after S5 and S10 are restored, so the echoed inputs match the caller's
       // temperatures.
       this.getJ80();
@@ -540,14 +540,14 @@ namespace SyneMex.Models
     }
 
     /// <summary>
-    /// Rebuilds the warning texts in six languages and sets num when operation falls outside the
-    /// envelope or the discharge temperature exceeds 100. The pressure, oil and current hints are
-    /// added only while num is still 0, so a hard limit hides them. On a hard limit kError is set
-    /// and most outputs are cleared.
+    /// Rebuilds the warning texts in six languages and sets hardLimit when operation falls outside
+    /// the envelope or the discharge temperature exceeds 100. The pressure, oil and current hints
+    /// are added only while hardLimit is still 0, so a hard limit hides them. On a hard limit
+    /// kError is set and most outputs are cleared.
     /// </summary>
     public void isLimited()
     {
-      int num = 0;
+      int hardLimit = 0;
       this.kError = 0;
       this.strTipsChinese = "";
       this.strTipsEnglish = "";
@@ -557,15 +557,15 @@ namespace SyneMex.Models
       this.strTipsRussia = "";
       // The envelope polygon is looked up by refrigerant S13 and model S1. When no polygon comes
       // back, the range check is skipped and no warning is given.
-      List<Vector> vector = GlobalConst.getVector(this.xmlReader, SRCSExcrew_Model.productType, "Chinese", this.S13, this.S1);
-      if (vector != null)
+      List<Vector> envelope = GlobalConst.getVector(this.xmlReader, SRCSExcrew_Model.productType, "Chinese", this.S13, this.S1);
+      if (envelope != null)
       {
-        PolygonHelper polygonHelper = new PolygonHelper(vector);
+        PolygonHelper polygonHelper = new PolygonHelper(envelope);
         // The point is tested as (evaporating, condensing), using the adjusted S10 and S5 that are
         // still in place when isLimited runs.
         if (!polygonHelper.insidePolygon(new Vector(this.S10, this.S5)))
         {
-          num = 1;
+          hardLimit = 1;
           this.strTipsEnglish += "Excessive application range;\n";
           this.strTipsChinese += "应用范围超出限制;\n";
           this.strTipsArabic += "تجاوز نطاق التطبيق الحدود;\n";
@@ -576,7 +576,7 @@ namespace SyneMex.Models
       }
       if (this.J2 > 100.0)
       {
-        num = 1;
+        hardLimit = 1;
         this.strTipsEnglish += "Excessive discharge temperature.\n";
         this.strTipsChinese += "排气温度超限;\n";
         this.strTipsArabic += "تجاوز درجة حرارة صرف الغاز الحدود;\n";
@@ -586,7 +586,7 @@ namespace SyneMex.Models
       }
       // J3 and J4 are in bar here, 10 times the pressure in MPa, which matches the 5 bar in the
       // message.
-      if (System.Math.Abs(this.J3 - this.J4) < 5.0 && num == 0)
+      if (System.Math.Abs(this.J3 - this.J4) < 5.0 && hardLimit == 0)
       {
         this.strTipsEnglish += "Forced lubrication is required when differential pressure is lower than 5 bar.\n";
         this.strTipsChinese += "压差小于5bar，需要强制润滑;\n";
@@ -595,7 +595,7 @@ namespace SyneMex.Models
         this.strTipsItaly += "La differenza pressioni è inferiore a 5bar, è obbligatoria la lubricazione forzata;\n";
         this.strTipsRussia += "Перепад давления менее 5 бар, требуется принудительная смазка;\n";
       }
-      if (this.J18 < 20.0 && num == 0)
+      if (this.J18 < 20.0 && hardLimit == 0)
       {
         this.strTipsEnglish += "The oil supply temperature is too low, and the discharge temperature needs to be adjusted and set accordingly.\n";
         this.strTipsChinese += "供油温度过低，需调整设定排气温度;\n";
@@ -609,37 +609,37 @@ namespace SyneMex.Models
         // Searches the model's technical data for the rated current entry. The key is argum6 for
         // this product type, and argum7 applies only to the SS5Crew type. Any failure in reading
         // or parsing leaves the current check out without an error.
-        foreach (KeyValuePair<string, string> nodeAttrList in this.xmlReader.getnodeAttrList("/root/Products/" + SRCSExcrew_Model.productType + "/Product", this.S1, "TechnicalData", "Chinese"))
+        foreach (KeyValuePair<string, string> entry in this.xmlReader.getnodeAttrList("/root/Products/" + SRCSExcrew_Model.productType + "/Product", this.S1, "TechnicalData", "Chinese"))
         {
-          if (nodeAttrList.Value != "")
+          if (entry.Value != "")
           {
-            string s1 = nodeAttrList.Value;
-            if (nodeAttrList.Key.IndexOf("argum6") > -1 && SRCSExcrew_Model.productType != "SS5Crew" || nodeAttrList.Key.IndexOf("argum7") > -1 && SRCSExcrew_Model.productType == "SS5Crew")
+            string entryText = entry.Value;
+            if (entry.Key.IndexOf("argum6") > -1 && SRCSExcrew_Model.productType != "SS5Crew" || entry.Key.IndexOf("argum7") > -1 && SRCSExcrew_Model.productType == "SS5Crew")
             {
               // The value is read as the second ';' field, cut before '['. If that field has no
               // '[', Substring throws and the current check is skipped.
-              string str2 = s1.Split(';')[1];
+              string currentField = entryText.Split(';')[1];
               try
               {
-                string str4 = str2.Substring(0, str2.IndexOf("["));
-                double num1 = double.Parse(GlobalConst.translateToEurope(str4));
-                double num2;
+                string currentText = currentField.Substring(0, currentField.IndexOf("["));
+                double tableCurrent = double.Parse(GlobalConst.translateToEurope(currentText));
+                double maxCurrent;
                 // Models with 785, 885 or 985 in their name are rated at 380 V. At 50 Hz with 380
                 // or 400 V they keep the table value. Other voltages are scaled from 380 V, and 60
                 // Hz is scaled further by 1.1499.
                 if (this.S1.IndexOf("785") > -1 || this.S1.IndexOf("885") > -1 || this.S1.IndexOf("985") > -1)
                 {
-                  double num4 = 380.0;
-                  num2 = this.S18 != 50 ? System.Math.Round(num1 * num4 / (double) this.S19 * 1.1499, 0) : (this.S19 == 380 || this.S19 == 400 ? num1 : System.Math.Round(num1 * num4 / (double) this.S19, 0));
+                  double referenceVoltage = 380.0;
+                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * referenceVoltage / (double) this.S19 * 1.1499, 0) : (this.S19 == 380 || this.S19 == 400 ? tableCurrent : System.Math.Round(tableCurrent * referenceVoltage / (double) this.S19, 0));
                 }
                 else
                 {
                   // Other models are rated at 400 V. For example, 100 A from the table at 380 V
                   // and 50 Hz gives round(100*400/380) = 105 A. At 60 Hz it gives
                   // round(105.26*1.1499) = 121 A.
-                  num2 = this.S18 != 50 ? System.Math.Round(num1 * 400.0 / (double) this.S19 * 1.1499, 0) : System.Math.Round(num1 * 400.0 / (double) this.S19, 0);
+                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * 400.0 / (double) this.S19 * 1.1499, 0) : System.Math.Round(tableCurrent * 400.0 / (double) this.S19, 0);
                 }
-                if (this.J42 > num2 && num == 0)
+                if (this.J42 > maxCurrent && hardLimit == 0)
                 {
                   this.strTipsEnglish += "Exceeding the maximum operating current, not recommended for use.\n";
                   this.strTipsChinese += "超过最大工作电流，不推荐使用;\n";
@@ -663,7 +663,7 @@ namespace SyneMex.Models
       }
       // Without a hard limit, the calculated values and any hints are kept, and kError stays
       // at the 0 set at the start of the check.
-      if (num != 1)
+      if (hardLimit != 1)
         return;
       this.kError = 1;
       this.J01 = 0.0;
@@ -708,7 +708,7 @@ namespace SyneMex.Models
     /// </summary>
     private double getS5Show()
     {
-      double valueOrDefault = this.S5;
+      double s5Show = this.S5;
       if (this.S20 == 1)
       {
         refprop _refprop = new refprop();
@@ -716,12 +716,12 @@ namespace SyneMex.Models
         string mediaName = GlobalConst.getMediaName(this.S13);
         // REFPROP in SI takes temperature in K and gives pressure in MPa, hence the +273.15 here
         // and the /10 on bar values elsewhere.
-        double num2 = _refprop.Pressure(mediaName, "Tvap", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num3 = _refprop.Pressure(mediaName, "Tliq", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num4 = (num2 + num3) / 2.0;
-        valueOrDefault = _refprop.Temperature(mediaName, "Pvap", "SI", num4, Missing.Value) - 273.15;
+        double pDew = _refprop.Pressure(mediaName, "Tvap", "SI", s5Show + 273.15, Missing.Value);
+        double pBubble = _refprop.Pressure(mediaName, "Tliq", "SI", s5Show + 273.15, Missing.Value);
+        double pMean = (pDew + pBubble) / 2.0;
+        s5Show = _refprop.Temperature(mediaName, "Pvap", "SI", pMean, Missing.Value) - 273.15;
       }
-      return valueOrDefault;
+      return s5Show;
     }
 
     /// <summary>
@@ -737,27 +737,27 @@ namespace SyneMex.Models
         this.getJ3();
       if (this.isJ10 == 0)
         this.getJ10();
-      double valueOrDefault = this.S10;
+      double s10Show = this.S10;
       if (this.S20 == 1)
       {
         refprop _refprop = new refprop();
         _refprop.mainDirectory = this.refpropMainDic;
         string mediaName = GlobalConst.getMediaName(this.S13);
-        double num2 = _refprop.Pressure(mediaName, "Tvap", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num3 = _refprop.Pressure(mediaName, "Tliq", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num4 = _refprop.Enthalpy(mediaName, "Tvap", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num5 = _refprop.Enthalpy(mediaName, "Tliq", "SI", valueOrDefault + 273.15, Missing.Value);
-        double num6 = 0.0;
+        double pDew = _refprop.Pressure(mediaName, "Tvap", "SI", s10Show + 273.15, Missing.Value);
+        double pBubble = _refprop.Pressure(mediaName, "Tliq", "SI", s10Show + 273.15, Missing.Value);
+        double hDew = _refprop.Enthalpy(mediaName, "Tvap", "SI", s10Show + 273.15, Missing.Value);
+        double hBubble = _refprop.Enthalpy(mediaName, "Tliq", "SI", s10Show + 273.15, Missing.Value);
+        double hLiquid = 0.0;
         // With S6 of 0 the liquid is saturated at J3. A positive S6 subcools it below J10. A
-        // negative S6 leaves num6 at 0.
+        // negative S6 leaves hLiquid at 0.
         if (this.S6 == 0.0)
-          num6 = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
+          hLiquid = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
         else if (this.S6 > 0.0)
-          num6 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
-        double num7 = (num4 - num6) / (num4 - num5) * (num3 - num2) / 2.0 + num2;
-        valueOrDefault = _refprop.Temperature(mediaName, "Pvap", "SI", num7, Missing.Value) - 273.15;
+          hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
+        double pEvaporating = (hDew - hLiquid) / (hDew - hBubble) * (pBubble - pDew) / 2.0 + pDew;
+        s10Show = _refprop.Temperature(mediaName, "Pvap", "SI", pEvaporating, Missing.Value) - 273.15;
       }
-      return valueOrDefault;
+      return s10Show;
     }
 
     /// <summary>
@@ -792,8 +792,8 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      string productAttribute = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "vi9");
-      double num14 = double.Parse(GlobalConst.checkDouble(productAttribute));
+      string vi9Text = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "vi9");
+      double vi9 = double.Parse(GlobalConst.checkDouble(vi9Text));
       double hSuction;
       double sSuction;
       if (this.S7 == 'N')
@@ -863,21 +863,21 @@ namespace SyneMex.Models
           this.getJ4();
         if (this.isJ39 == 0)
           this.getJ39();
-        double num1 = 0.0;
-        double num2 = 0.0;
+        double hSuction = 0.0;
+        double sSuction = 0.0;
         if (this.S8 > 0.0)
         {
-          num1 = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
-          num2 = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
+          hSuction = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
+          sSuction = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
         }
         else
         {
-          num1 = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
-          num2 = _refprop.Entropy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+          hSuction = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+          sSuction = _refprop.Entropy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
         }
-        double num4 = _refprop.Enthalpy(mediaName, "PS", "SI", this.J3 / 10.0, num2);
-        double num6 = (num4 - num1) / this.J39 + num1;
-        this.J01 = _refprop.Temperature(mediaName, "PH", "SI", this.J3 / 10.0, num6) - 273.15;
+        double hIsentropic = _refprop.Enthalpy(mediaName, "PS", "SI", this.J3 / 10.0, sSuction);
+        double hDischarge = (hIsentropic - hSuction) / this.J39 + hSuction;
+        this.J01 = _refprop.Temperature(mediaName, "PH", "SI", this.J3 / 10.0, hDischarge) - 273.15;
       }
       else
       {
@@ -893,13 +893,13 @@ namespace SyneMex.Models
           this.getJ9();
         if (this.isJ10 == 0)
           this.getJ10();
-        double num8 = 0.0;
+        double hLiquid = 0.0;
         if (this.S6 == 0.0)
-          num8 = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
+          hLiquid = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
         else if (this.S6 > 0.0)
-          num8 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
-        double num9 = (this.J1 + this.J5) * 3600.0 / (this.J6 + this.J9) + num8;
-        this.J01 = _refprop.Temperature(mediaName, "PH", "SI", this.J3 / 10.0, num9) - 273.15;
+          hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
+        double hDischarge = (this.J1 + this.J5) * 3600.0 / (this.J6 + this.J9) + hLiquid;
+        this.J01 = _refprop.Temperature(mediaName, "PH", "SI", this.J3 / 10.0, hDischarge) - 273.15;
       }
       this.isJ01 = 1;
       return 1;
@@ -916,11 +916,11 @@ namespace SyneMex.Models
       if (this.isJ01 == 0)
         this.getJ01();
       this.J2 = this.J01;
-      double defaultValue = 80.0;
+      double tDischargeCap = 80.0;
       if (this.S17 == 'A')
       {
-        if (this.J01 >= defaultValue)
-          this.J2 = defaultValue;
+        if (this.J01 >= tDischargeCap)
+          this.J2 = tDischargeCap;
         else
           this.J2 = this.J01;
       }
@@ -943,8 +943,8 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num = _refprop.Pressure(mediaName, "Tvap", "SI", this.S5 + 273.15, Missing.Value);
-      this.J3 = num * 10.0;
+      double pCondensing = _refprop.Pressure(mediaName, "Tvap", "SI", this.S5 + 273.15, Missing.Value);
+      this.J3 = pCondensing * 10.0;
       this.isJ3 = 1;
       return 1;
     }
@@ -956,8 +956,8 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num = _refprop.Pressure(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
-      this.J4 = num * 10.0;
+      double pEvaporating = _refprop.Pressure(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+      this.J4 = pEvaporating * 10.0;
       this.isJ4 = 1;
       return 1;
     }
@@ -983,19 +983,19 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num1 = 0.0;
+      double hSuction = 0.0;
       if (this.S8 > 0.0)
-        num1 = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
+        hSuction = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
       else
-        num1 = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
-      double num3 = 0.0;
+        hSuction = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+      double hLiquid = 0.0;
       if (this.S6 > 0.0)
-        num3 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
+        hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
       else
-        num3 = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
+        hLiquid = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
       if (this.S7 == 'Y')
-        num3 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J8 + this.S15 + 273.15, this.J3 / 10.0);
-      this.J5 = (num1 - num3) * this.J6 / 3600.0;
+        hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J8 + this.S15 + 273.15, this.J3 / 10.0);
+      this.J5 = (hSuction - hLiquid) * this.J6 / 3600.0;
       this.isJ5 = 1;
       return 1;
     }
@@ -1015,12 +1015,12 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num1 = 0.0;
+      double vSuction = 0.0;
       if (this.S8 > 0.0)
-        num1 = _refprop.Volume(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
+        vSuction = _refprop.Volume(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
       else
-        num1 = _refprop.Volume(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
-      this.J6 = this.J24 / num1;
+        vSuction = _refprop.Volume(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+      this.J6 = this.J24 / vSuction;
       this.isJ6 = 1;
       return 1;
     }
@@ -1080,15 +1080,15 @@ namespace SyneMex.Models
         hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
       else
         hLiquid = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
-      string productAttribute1 = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "vi9");
-      double num4 = double.Parse(GlobalConst.checkDouble(productAttribute1));
+      string vi9Text = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "vi9");
+      double vi9 = double.Parse(GlobalConst.checkDouble(vi9Text));
       // The intermediate pressure is the suction pressure in MPa times vi9. The power of 1.0
       // leaves vi9 unchanged.
-      double pIntermediate = this.J4 / 10.0 * System.Math.Pow(num4, 1.0);
-      string productAttribute2 = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "krif");
-      double num6 = double.Parse(GlobalConst.checkDouble(productAttribute2));
-      string productAttribute3 = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "sez");
-      double num7 = double.Parse(GlobalConst.checkDouble(productAttribute3));
+      double pIntermediate = this.J4 / 10.0 * System.Math.Pow(vi9, 1.0);
+      string krifText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "krif");
+      double krif = double.Parse(GlobalConst.checkDouble(krifText));
+      string sezText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "sez");
+      double sez = double.Parse(GlobalConst.checkDouble(sezText));
       double flowLow = 0.0;
       double flowHigh = this.J6;
       double flow = 0.0;
@@ -1140,7 +1140,7 @@ namespace SyneMex.Models
           densityInjection = 1 / _refprop.Volume(mediaName, "TP", "SI", tMid + this.S14, pMid);
         // The pressure rise over the injection port grows with krif, injection density and flow,
         // and shrinks with sez and the intermediate density. The /10 scales the result into MPa.
-        pressureDrop = num6 * densityInjection * flow / num7 / densityIntermediate / 10.0;
+        pressureDrop = krif * densityInjection * flow / sez / densityIntermediate / 10.0;
         pInjection = pIntermediate + pressureDrop;
         tLiquidOut = _refprop.Temperature(mediaName, "PH", "SI", this.J3 / 10.0, hSubcooled);
         tSaturation = _refprop.Temperature(mediaName, "Pvap", "SI", pInjection, Missing.Value);
@@ -1170,8 +1170,8 @@ namespace SyneMex.Models
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
       // J10 is the bubble temperature at J3 in degrees C. Subcooling by S6 is measured from it.
-      double num = _refprop.Temperature(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value) - 273.15;
-      this.J10 = num;
+      double tBubble = _refprop.Temperature(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value) - 273.15;
+      this.J10 = tBubble;
       this.isJ10 = 1;
       return 1;
     }
@@ -1322,11 +1322,11 @@ namespace SyneMex.Models
         this.getJ14();
       if (this.isJ20 == 0)
         this.getJ20();
-      string productAttribute = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
-      double num = double.Parse(GlobalConst.checkDouble(productAttribute));
+      string vtText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
+      double vt = double.Parse(GlobalConst.checkDouble(vtText));
       // Vt is scaled linearly from the 2960 reference speed to the speed J14, in float precision.
       // For example, Vt 500 at 2960 gives 500, and at 1480 gives 250.
-      this.J22 = num * (this.J14 * 1f / 2960f);
+      this.J22 = vt * (this.J14 * 1f / 2960f);
       this.isJ22 = 1;
       return 1;
     }
@@ -1389,15 +1389,15 @@ namespace SyneMex.Models
     {
       if (this.isJ28 == 1)
         return 1;
-      string productAttribute = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "k");
-      double num = double.Parse(GlobalConst.checkDouble(productAttribute));
+      string kText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "k");
+      double k = double.Parse(GlobalConst.checkDouble(kText));
       if (this.isJ4 == 0)
         this.getJ4();
       if (this.isJ3 == 0)
         this.getJ3();
       // k times the square root of the pressure difference in bar. If J3 is below J4 the result is
       // NaN.
-      this.J28 = num * System.Math.Sqrt(this.J3 - this.J4);
+      this.J28 = k * System.Math.Sqrt(this.J3 - this.J4);
       this.isJ28 = 1;
       return 1;
     }
@@ -1422,31 +1422,31 @@ namespace SyneMex.Models
         this.getJ6();
       if (this.isJ9 == 0)
         this.getJ9();
-      double num1 = 0.0;
-      double num2 = 0.0;
-      double valueOrDefault = 80.0;
+      double hDischarge = 0.0;
+      double hCap = 0.0;
+      double tDischargeCap = 80.0;
       if (this.S17 == 'A')
       {
-        if (this.J01 >= valueOrDefault)
+        if (this.J01 >= tDischargeCap)
         {
-          num1 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J01 + 273.15, this.J3 / 10.0);
-          num2 = _refprop.Enthalpy(mediaName, "TP", "SI", valueOrDefault + 273.15, this.J3 / 10.0);
+          hDischarge = _refprop.Enthalpy(mediaName, "TP", "SI", this.J01 + 273.15, this.J3 / 10.0);
+          hCap = _refprop.Enthalpy(mediaName, "TP", "SI", tDischargeCap + 273.15, this.J3 / 10.0);
           if (this.S7 == 'N')
-            this.J29 = (num1 - num2) * this.J6 / 3600.0;
+            this.J29 = (hDischarge - hCap) * this.J6 / 3600.0;
           else
-            this.J29 = (num1 - num2) * (this.J6 + this.J9) / 3600.0;
+            this.J29 = (hDischarge - hCap) * (this.J6 + this.J9) / 3600.0;
         }
         else
           this.J29 = 0.0;
       }
       else if (this.J01 >= this.S16)
       {
-        num1 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J01 + 273.15, this.J3 / 10.0);
-        num2 = _refprop.Enthalpy(mediaName, "TP", "SI", this.S16 + 273.15, this.J3 / 10.0);
+        hDischarge = _refprop.Enthalpy(mediaName, "TP", "SI", this.J01 + 273.15, this.J3 / 10.0);
+        hCap = _refprop.Enthalpy(mediaName, "TP", "SI", this.S16 + 273.15, this.J3 / 10.0);
         if (this.S7 == 'N')
-          this.J29 = (num1 - num2) * this.J6 / 3600.0;
+          this.J29 = (hDischarge - hCap) * this.J6 / 3600.0;
         else
-          this.J29 = (num1 - num2) * (this.J6 + this.J9) / 3600.0;
+          this.J29 = (hDischarge - hCap) * (this.J6 + this.J9) / 3600.0;
       }
       else
         this.J29 = 0.0;
@@ -1537,17 +1537,17 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num2 = 0.0;
+      double hLiquid = 0.0;
       if (this.S6 > 0.0)
-        num2 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
+        hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - this.S6 + 273.15, this.J3 / 10.0);
       else
-        num2 = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
-      double num4 = 0.0;
+        hLiquid = _refprop.Enthalpy(mediaName, "Pliq", "SI", this.J3 / 10.0, Missing.Value);
+      double hInjection = 0.0;
       if (this.S14 > 0.0)
-        num4 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J8 + this.S14 + 273.15, this.J32 / 10.0);
+        hInjection = _refprop.Enthalpy(mediaName, "TP", "SI", this.J8 + this.S14 + 273.15, this.J32 / 10.0);
       else
-        num4 = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.J8 + 273.15, Missing.Value);
-      this.J37 = this.J9 * (num4 - num2) / 3600.0;
+        hInjection = _refprop.Enthalpy(mediaName, "Tvap", "SI", this.J8 + 273.15, Missing.Value);
+      this.J37 = this.J9 * (hInjection - hLiquid) / 3600.0;
       this.isJ37 = 1;
       return 1;
     }
@@ -1558,14 +1558,14 @@ namespace SyneMex.Models
     /// </summary>
     public double getJ038()
     {
-      double num = 1.0;
+      double loadFactor = 1.0;
       if (this.S3 == 25)
-        num = 0.32;
+        loadFactor = 0.32;
       else if (this.S3 == 50)
-        num = 0.44;
+        loadFactor = 0.44;
       else if (this.S3 == 75)
-        num = 0.58;
-      return num;
+        loadFactor = 0.58;
+      return loadFactor;
     }
 
     /// <summary>
@@ -1587,16 +1587,16 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      string productAttribute = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, this.S13 + "_SPS_Q1");
-      double num2 = MathForSELNEZO.getSW5LQ1P1(productAttribute, this.S10, this.S5);
-      string property = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
-      double num3 = double.Parse(GlobalConst.checkDouble(property));
-      double num5 = _refprop.Volume(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
-      double num6 = num3 / num5;
-      double num9 = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
-      double num12 = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - 5.0 + 273.15, this.J3 / 10.0);
-      double num14 = num6 / 3600.0 * (num9 - num12);
-      this.J38 = num2 / num14;
+      string q1Coefficients = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, this.S13 + "_SPS_Q1");
+      double capacityTable = MathForSELNEZO.getSW5LQ1P1(q1Coefficients, this.S10, this.S5);
+      string vtText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
+      double vt = double.Parse(GlobalConst.checkDouble(vtText));
+      double vSuction = _refprop.Volume(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
+      double massFlowTheoretical = vt / vSuction;
+      double hSuction = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
+      double hLiquid = _refprop.Enthalpy(mediaName, "TP", "SI", this.J10 - 5.0 + 273.15, this.J3 / 10.0);
+      double capacityTheoretical = massFlowTheoretical / 3600.0 * (hSuction - hLiquid);
+      this.J38 = capacityTable / capacityTheoretical;
       this.J38 = this.J38 * this.getJ038();
       this.isJ38 = 1;
       return 1;
@@ -1608,14 +1608,14 @@ namespace SyneMex.Models
     /// </summary>
     public double getJ039()
     {
-      double num = 1.0;
+      double loadFactor = 1.0;
       if (this.S3 == 25)
-        num = 0.57;
+        loadFactor = 0.57;
       else if (this.S3 == 50)
-        num = 0.62;
+        loadFactor = 0.62;
       else if (this.S3 == 75)
-        num = 0.73;
-      return num;
+        loadFactor = 0.73;
+      return loadFactor;
     }
 
     /// <summary>
@@ -1639,21 +1639,21 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      string productAttribute = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, this.S13 + "_SPS_P1");
-      double num2 = MathForSELNEZO.getSW5LQ1P1(productAttribute, this.S10, this.S5);
-      string property = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
-      double num3 = double.Parse(GlobalConst.checkDouble(property));
-      double num5 = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
-      double num6 = _refprop.Temperature(mediaName, "PS", "SI", this.J3 / 10.0, num5);
-      double num7 = _refprop.Enthalpy(mediaName, "TP", "SI", num6, this.J3 / 10.0);
-      double num8 = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
-      double num9 = _refprop.Volume(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
-      double num10 = num3 / num9;
+      string p1Coefficients = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, this.S13 + "_SPS_P1");
+      double powerTable = MathForSELNEZO.getSW5LQ1P1(p1Coefficients, this.S10, this.S5);
+      string vtText = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "Vt");
+      double vt = double.Parse(GlobalConst.checkDouble(vtText));
+      double sSuction = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
+      double tIsentropic = _refprop.Temperature(mediaName, "PS", "SI", this.J3 / 10.0, sSuction);
+      double hIsentropic = _refprop.Enthalpy(mediaName, "TP", "SI", tIsentropic, this.J3 / 10.0);
+      double hSuction = _refprop.Enthalpy(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
+      double vSuction = _refprop.Volume(mediaName, "TP", "SI", this.S10 + 10.0 + 273.15, this.J4 / 10.0);
+      double massFlowTheoretical = vt / vSuction;
       // J38 / getJ038() removes the load-step factor, so the flow here matches the full-load P1
       // table.
-      double num11 = num10 * this.J38 / this.getJ038();
-      double num12 = (num7 - num8) * num11 / 3600.0;
-      this.J39 = num12 / num2;
+      double massFlow = massFlowTheoretical * this.J38 / this.getJ038();
+      double powerIsentropic = (hIsentropic - hSuction) * massFlow / 3600.0;
+      this.J39 = powerIsentropic / powerTable;
       this.J39 = this.J39 * this.getJ039();
       this.isJ39 = 1;
       return 1;
@@ -1661,7 +1661,7 @@ namespace SyneMex.Models
 
     /// <summary>
     /// J40 is the exponent n = 1 / (1 - ln(T2s/T1) / ln(p2/p1)). For example, T2s/T1 = 1.2 at a
-    /// ratio of 3 gives about 1.20. With a negative S8, num1 stays 0.
+    /// ratio of 3 gives about 1.20. With a negative S8, sSuction stays 0.
     /// </summary>
     public int getJ40()
     {
@@ -1674,13 +1674,13 @@ namespace SyneMex.Models
       refprop _refprop = new refprop();
       _refprop.mainDirectory = this.refpropMainDic;
       string mediaName = GlobalConst.getMediaName(this.S13);
-      double num1 = 0.0;
+      double sSuction = 0.0;
       if (this.S8 == 0.0)
-        num1 = _refprop.Entropy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
+        sSuction = _refprop.Entropy(mediaName, "Tvap", "SI", this.S10 + 273.15, Missing.Value);
       else if (this.S8 > 0.0)
-        num1 = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
-      double num3 = _refprop.Temperature(mediaName, "PS", "SI", this.J3 / 10.0, num1);
-      this.J40 = 1.0 / (1.0 - System.Math.Log(num3 / (this.S10 + this.S8 + 273.15)) / System.Math.Log(this.J3 / this.J4));
+        sSuction = _refprop.Entropy(mediaName, "TP", "SI", this.S10 + this.S8 + 273.15, this.J4 / 10.0);
+      double tIsentropic = _refprop.Temperature(mediaName, "PS", "SI", this.J3 / 10.0, sSuction);
+      this.J40 = 1.0 / (1.0 - System.Math.Log(tIsentropic / (this.S10 + this.S8 + 273.15)) / System.Math.Log(this.J3 / this.J4));
       this.isJ40 = 1;
       return 1;
     }
@@ -1703,19 +1703,19 @@ namespace SyneMex.Models
       if (this.isJ14 == 0)
         this.getJ14();
       // Power is scaled to 2960 to read the SC_J42 curve.
-      double num3 = this.J1 * 2960.0 / (double) this.J14;
-      string property = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "SC_J42");
-      this.J42 = MathForSELNEZO.getSPTJ41(property, num3);
-      double num4 = 400.0;
+      double powerAt2960 = this.J1 * 2960.0 / (double) this.J14;
+      string currentCoefficients = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "SC_J42");
+      this.J42 = MathForSELNEZO.getSPTJ41(currentCoefficients, powerAt2960);
+      double referenceVoltage = 400.0;
       // Voltage and frequency scaling matches the current limit in isLimited. Models with 785, 885
       // or 985 use a 380 V reference unless S19 is 380 or 400. At 60 Hz the result is multiplied
       // by 1.1499. If S18 is neither 50 nor 60, the curve value is kept.
       if (this.S1.IndexOf("785") > -1 || this.S1.IndexOf("885") > -1 || this.S1.IndexOf("985") > -1)
-        num4 = this.S19 == 380 || this.S19 == 400 ? (double) this.S19 : 380.0;
+        referenceVoltage = this.S19 == 380 || this.S19 == 400 ? (double) this.S19 : 380.0;
       if (this.S18 == 50)
-        this.J42 = this.J42 * num4 / (double) this.S19;
+        this.J42 = this.J42 * referenceVoltage / (double) this.S19;
       else if (this.S18 == 60)
-        this.J42 = this.J42 * num4 / (double) this.S19 * 1.1499;
+        this.J42 = this.J42 * referenceVoltage / (double) this.S19 * 1.1499;
       this.isJ42 = 1;
       return 1;
     }
