@@ -15,12 +15,12 @@ namespace SyneMex.Models
     private int iRound2 = 2;
     public int kError = 0;
     private string refpropMainDic;
-    public string strTipsChinese = (string) null;
-    public string strTipsEnglish = (string) null;
-    public string strTipsArabic = (string) null;
-    public string strTipsKorean = (string) null;
-    public string strTipsItaly = (string) null;
-    public string strTipsRussia = (string) null;
+    public string strTipsChinese = null;
+    public string strTipsEnglish = null;
+    public string strTipsArabic = null;
+    public string strTipsKorean = null;
+    public string strTipsItaly = null;
+    public string strTipsRussia = null;
 
     public SRCSExcrew_Model()
     {
@@ -371,7 +371,7 @@ namespace SyneMex.Models
       this.isJ22_rated = 0;
       // Input values are written to the console before any of them are replaced, so the log shows
       // what the caller supplied, not the adjusted S5 and S10.
-      System.Console.WriteLine(" S1=" + this.S1 + " S2=" + (object) this.S2 + " S3=" + (object) this.S3 + " S4=" + (object) this.S4 + " S5=" + (object) this.S5 + " S6=" + (object) this.S6 + " S7=" + (object) this.S7 + " S8=" + (object) this.S8 + " S9=" + (object) this.S9 + " S10=" + (object) this.S10 + " S11=" + (object) this.S11 + " S12=" + (object) this.S12 + " S13=" + this.S13 + " S14=" + (object) this.S14 + " S15=" + (object) this.S15 + " S16=" + (object) this.S16 + " S17=" + string.Format("{0}", (object) this.S17) + " S18=" + (object) this.S18 + " S19=" + (object) this.S19 + " S20=" + (object) this.S20);
+      System.Console.WriteLine(" S1=" + this.S1 + " S2=" + this.S2 + " S3=" + this.S3 + " S4=" + this.S4 + " S5=" + this.S5 + " S6=" + this.S6 + " S7=" + this.S7 + " S8=" + this.S8 + " S9=" + this.S9 + " S10=" + this.S10 + " S11=" + this.S11 + " S12=" + this.S12 + " S13=" + this.S13 + " S14=" + this.S14 + " S15=" + this.S15 + " S16=" + this.S16 + " S17=" + string.Format("{0}", this.S17) + " S18=" + this.S18 + " S19=" + this.S19 + " S20=" + this.S20);
       // S5 and S10 are saved here and put back after J42. Every value from J1 to J42 is worked out
       // from the adjusted temperatures. J80 to J88 then echo the values the caller entered.
       double callerS5 = this.S5;
@@ -630,14 +630,14 @@ namespace SyneMex.Models
                 if (this.S1.IndexOf("785") > -1 || this.S1.IndexOf("885") > -1 || this.S1.IndexOf("985") > -1)
                 {
                   double referenceVoltage = 380.0;
-                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * referenceVoltage / (double) this.S19 * 1.1499, 0) : (this.S19 == 380 || this.S19 == 400 ? tableCurrent : System.Math.Round(tableCurrent * referenceVoltage / (double) this.S19, 0));
+                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * referenceVoltage / this.S19 * 1.1499, 0) : (this.S19 == 380 || this.S19 == 400 ? tableCurrent : System.Math.Round(tableCurrent * referenceVoltage / this.S19, 0));
                 }
                 else
                 {
                   // Other models are rated at 400 V. For example, 100 A from the table at 380 V
                   // and 50 Hz gives round(100*400/380) = 105 A. At 60 Hz it gives
                   // round(105.26*1.1499) = 121 A.
-                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * 400.0 / (double) this.S19 * 1.1499, 0) : System.Math.Round(tableCurrent * 400.0 / (double) this.S19, 0);
+                  maxCurrent = this.S18 != 50 ? System.Math.Round(tableCurrent * 400.0 / this.S19 * 1.1499, 0) : System.Math.Round(tableCurrent * 400.0 / this.S19, 0);
                 }
                 if (this.J42 > maxCurrent && hardLimit == 0)
                 {
@@ -1703,7 +1703,7 @@ namespace SyneMex.Models
       if (this.isJ14 == 0)
         this.getJ14();
       // Power is scaled to 2960 to read the SC_J42 curve.
-      double powerAt2960 = this.J1 * 2960.0 / (double) this.J14;
+      double powerAt2960 = this.J1 * 2960.0 / this.J14;
       string currentCoefficients = this.xmlReader.getProductAttribute(SRCSExcrew_Model.productType + "/Product", this.S1, "SC_J42");
       this.J42 = MathForSELNEZO.getSPTJ41(currentCoefficients, powerAt2960);
       double referenceVoltage = 400.0;
@@ -1711,11 +1711,11 @@ namespace SyneMex.Models
       // or 985 use a 380 V reference unless S19 is 380 or 400. At 60 Hz the result is multiplied
       // by 1.1499. If S18 is neither 50 nor 60, the curve value is kept.
       if (this.S1.IndexOf("785") > -1 || this.S1.IndexOf("885") > -1 || this.S1.IndexOf("985") > -1)
-        referenceVoltage = this.S19 == 380 || this.S19 == 400 ? (double) this.S19 : 380.0;
+        referenceVoltage = this.S19 == 380 || this.S19 == 400 ? this.S19 : 380.0;
       if (this.S18 == 50)
-        this.J42 = this.J42 * referenceVoltage / (double) this.S19;
+        this.J42 = this.J42 * referenceVoltage / this.S19;
       else if (this.S18 == 60)
-        this.J42 = this.J42 * referenceVoltage / (double) this.S19 * 1.1499;
+        this.J42 = this.J42 * referenceVoltage / this.S19 * 1.1499;
       this.isJ42 = 1;
       return 1;
     }
