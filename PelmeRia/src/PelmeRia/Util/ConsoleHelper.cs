@@ -132,7 +132,8 @@ namespace PelmeRia.Util
                     }
                     catch (Exception)
                     {
-                        // A message that cannot be written is skipped so the worker keeps draining the queue.
+                        // A message that cannot be written is skipped, so the worker keeps draining
+                        // the queue.
                     }
                 }
                 
