@@ -45,6 +45,8 @@ namespace PelmeRia.Tests
             jar.Add("d=4; expires=Fri, 15 Jun 2001 12:00:00 GMT");
             jar.Add("e=5; path=/y");
             Assert.Equal(new[] { "a", "c" }, jar.Get(new Uri("http://www.h.com/X/y")).Select(c => c.Name).OrderBy(n => n));
+            // A host that only ends with the domain's text is another site.
+            Assert.Equal(new[] { "c" }, jar.Get(new Uri("http://badh.com/x")).Select(c => c.Name));
         }
 
         [Fact]

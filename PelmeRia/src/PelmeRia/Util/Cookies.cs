@@ -80,8 +80,8 @@ namespace PelmeRia.Util
 			foreach (var cookie in this)
 			{
 				string domain = cookie.Domain.ToLower();
-				// Plain suffix match: a domain of "example.com" also matches "badexample.com".
-				if (cookie.Domain == "*" || domain == host || host.EndsWith(domain))
+				// A suffix match ends at a dot: "example.com" matches "www.example.com", not "badexample.com".
+				if (cookie.Domain == "*" || domain == host || host.EndsWith(domain.StartsWith(".") ? domain : "." + domain))
 				{
 					// DateTime.MinValue means no expiry was set, so the cookie counts as a session
 					// cookie and is never treated as expired.
