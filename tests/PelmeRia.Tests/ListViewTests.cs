@@ -56,7 +56,11 @@ namespace PelmeRia.Tests
                 Assert.Equal(new[] { 100, 10, 9 }, list.ToArray().Select(r => r.Id));
 
                 Assert.True(Ui.Wait(() => view.VirtualListSize == 3));
-                view.SelectedIndices.Add(2);
+                Assert.Equal("100", view.Items[0].Text);
+                // A sort puts another row at the index last shown, and the view shows that row.
+                list.Sort(0);
+                Assert.Equal("9", view.Items[0].Text);
+                view.SelectedIndices.Add(0);
                 Assert.Same(nine, list.Selected);
 
                 Assert.Same(nine, list.GetOne(r => r.Name == "nine"));
@@ -76,10 +80,14 @@ namespace PelmeRia.Tests
                 form.Controls.Add(view);
                 form.Show();
                 var list = new ListViewDataList<Row>(view);
-                list.Add(new Row());
+                var first = new Row();
+                list.Add(first);
                 // The view's size lags behind the list until the deferred refresh.
                 list.Insert(list.Count, new Row());
                 Assert.True(Ui.Wait(() => view.VirtualListSize == 2));
+                // A row already listed moves to the end.
+                list.Insert(list.Count, first);
+                Assert.Same(first, list[1]);
                 view.PaintRows(0, 1);
                 list.Clear();
                 Assert.True(Ui.Wait(() => view.VirtualListSize == 0));

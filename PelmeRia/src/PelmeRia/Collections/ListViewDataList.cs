@@ -157,7 +157,7 @@ namespace PelmeRia.Collections
 
         /// <summary>
         /// Rows outside the visible window get the blank item. A repeated request for the same
-        /// index reuses the last built item without rebuilding it.
+        /// index reuses the last built item without rebuilding it, until rows are moved or removed.
         /// </summary>
         private void view_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
@@ -298,7 +298,8 @@ namespace PelmeRia.Collections
 
         /// <summary>
         /// index may range from 0 to Count inclusive. An object already present is moved rather
-        /// than duplicated, and inserting at its current index returns without redrawing.
+        /// than duplicated (to the end when index is Count), and inserting at its current index
+        /// returns without redrawing.
         /// </summary>
         public void Insert(int index, T obj)
         {
@@ -313,7 +314,7 @@ namespace PelmeRia.Collections
                     lvData = itemDic[obj];
                     if (lvData.Index == index) return;
                     itemList.Remove(lvData);
-                    itemList.Insert(index, lvData);
+                    itemList.Insert(Math.Min(index, itemList.Count), lvData);
                     ResetItemIndex();
                     UpdateViewItem(lvData);
                 }
@@ -387,6 +388,7 @@ namespace PelmeRia.Collections
                 itemList.Clear();
                 itemDic.Clear();
                 indexedList.Clear();
+                ResetItemIndex();
                 UpdateView();
             }
         }
@@ -450,8 +452,12 @@ namespace PelmeRia.Collections
             }
         }
 
+        /// <summary>
+        /// Also forgets the last item handed to the view, since its index may now hold another row.
+        /// </summary>
         void ResetItemIndex()
         {
+            lastRetireIndex = int.MinValue;
             for (int i = 0; i < itemList.Count; i++)
             {
                 itemList[i].Index = i;
