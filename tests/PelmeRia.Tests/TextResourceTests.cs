@@ -43,6 +43,17 @@ namespace PelmeRia.Tests
         }
 
         [Fact]
+        public void AKeyWithoutAGroupStaysWithoutOneAfterADottedKeyIsSaved()
+        {
+            var saved = new MemoryStream();
+            new TextResourceManager(Stream(Text.Replace("top=", "menu.quit=Tuichu,Quit\r\ntop="))).Save(saved);
+            saved.Position = 0;
+            var loaded = new TextResourceManager(saved);
+            Assert.Equal("Ding", loaded["top"]);
+            Assert.Equal("Quit", loaded.Get("menu.quit", "en"));
+        }
+
+        [Fact]
         public void SavesNonAsciiTextBack()
         {
             var saved = new MemoryStream();

@@ -209,7 +209,8 @@ namespace PelmeRia.Configuration
                     columns = string.Format("<ColumnNames={0}>\r\n\r\n", columns);
                     StreamHelper.Write(stream, System.Text.Encoding.UTF8.GetBytes(columns), false);
                     byte[] returnbytes=System.Text.Encoding.UTF8.GetBytes("\r\n");
-                    Dictionary<string,List<string>> groups=new Dictionary<string,List<string>>();
+                    // Keys without a group are written first: no header leads back to the empty group.
+                    Dictionary<string,List<string>> groups=new Dictionary<string,List<string>> { { string.Empty, new List<string>() } };
                     foreach (KeyValuePair<string, List<string>> kv in datas)
                     {
                         string text = kv.Key;
