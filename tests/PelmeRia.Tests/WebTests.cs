@@ -104,5 +104,30 @@ namespace PelmeRia.Tests
             Assert.True(thread.Join(5000));
             Assert.Same(context, other);
         }
+
+        [Fact]
+        public void EachRequestKeepsItsOwnContextEvenForTheSameUser()
+        {
+            System.Web.HttpContext first = AnonymousRequest(), second = AnonymousRequest();
+            try
+            {
+                System.Web.HttpContext.Current = first;
+                PelmeRiaContext context = PelmeRiaContext.Current;
+                System.Web.HttpContext.Current = second;
+                Assert.Same(second, PelmeRiaContext.Current.HttpContext);
+                Assert.Same(first, context.HttpContext);
+            }
+            finally
+            {
+                System.Web.HttpContext.Current = null;
+            }
+        }
+
+        static System.Web.HttpContext AnonymousRequest()
+        {
+            var request = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/", ""), new System.Web.HttpResponse(TextWriter.Null));
+            request.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(""), new string[0]);
+            return request;
+        }
     }
 }

@@ -7,7 +7,6 @@ namespace PelmeRia
     public class PelmeRiaContext
     {
         private static PelmeRiaContext _default = new PelmeRiaContext(null);
-        private static Dictionary<string, PelmeRiaContext> _sessionContext = new Dictionary<string, PelmeRiaContext>();
         public static PelmeRiaContext Current
         {
             get
@@ -19,20 +18,14 @@ namespace PelmeRia
                 }
                 else
                 {
-                    string userName = HttpContext.Current.User.Identity.Name;
-                    lock (_sessionContext)
+                    // One context per request, kept in the request's Items, so two requests never
+                    // share one, not even of the same user or of anonymous visitors (empty name).
+                    var items = HttpContext.Current.Items;
+                    if (!items.Contains(typeof(PelmeRiaContext)))
                     {
-                        // One context per user name, kept for the life of the process. Requests
-                        // with the same name share it.
-                        if (!_sessionContext.ContainsKey(userName))
-                        {
-                            _sessionContext.Add(userName, new PelmeRiaContext(HttpContext.Current));
-                        }
-                        // Rebound on every access so HttpContext always points at the latest
-                        // request for that user.
-                        _sessionContext[userName].HttpContext = HttpContext.Current;
-                        return _sessionContext[userName];
+                        items[typeof(PelmeRiaContext)] = new PelmeRiaContext(HttpContext.Current);
                     }
+                    return (PelmeRiaContext)items[typeof(PelmeRiaContext)];
                 }
             }
         }
