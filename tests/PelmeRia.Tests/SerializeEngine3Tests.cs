@@ -100,6 +100,19 @@ namespace PelmeRia.Tests
             Assert.Equal(new[] { 3, 1, 4 }, copy.Values);
         }
 
+        [Fact]
+        public void DataOfVersionsOneAndTwoIsReadAfterItsHeaderAndLength()
+        {
+            var engine = new SerializeEngine3();
+            byte[] v3 = engine.Serialize("text");
+            byte[] v2 = (byte[])v3.Clone();
+            v2[5] = (byte)'2';
+            // Version 1 has no "V" mark: its length follows "SER:".
+            byte[] v1 = v3.Take(4).Concat(v3.Skip(6)).ToArray();
+            Assert.Equal("text", engine.DeSerialize(v2));
+            Assert.Equal("text", engine.DeSerialize(v1));
+        }
+
         public class Sample
         {
             public string Zeta;

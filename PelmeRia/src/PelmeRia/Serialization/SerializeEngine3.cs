@@ -1341,8 +1341,6 @@ namespace PelmeRia.Serialization
         {
             #region 读取序列化头
 
-            long spos = stream.Position;
-
             int index = 0;
             int _data;
             for (; index < SerializerHeaderLen; index++)
@@ -1380,11 +1378,7 @@ namespace PelmeRia.Serialization
                 stream.Position -= 2;
             }
 
-            if (version < 3)
-            {
-                stream.Position = spos;
-            }
-
+            // Every version has its length next, after "SER:" (version 1) or "SER:Vn".
             int Length = StreamHelper.ReadInt32(stream);
 
 
