@@ -92,6 +92,14 @@ namespace PelmeRia.Tests
             unique.Enqueue(new[] { "a", "b", "a" });
             unique.Push("b");
             Assert.Equal(new[] { "a", "b" }, unique.ToArray());
+
+            // A consumer waiting on an empty blocking queue gets null once the queue is disposed.
+            var blocking = new InterlockedQueue<string>(true, 4);
+            var waiting = Task.Run(() => blocking.Dequeue());
+            System.Threading.Thread.Sleep(200);
+            blocking.Dispose();
+            Assert.True(waiting.Wait(2000));
+            Assert.Null(waiting.Result);
         }
 
         [Fact]

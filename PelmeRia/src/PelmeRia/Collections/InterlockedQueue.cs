@@ -40,7 +40,7 @@ namespace PelmeRia.Collections
         {
             if (source == null)
                 throw new NullReferenceException("构造队列的源不能为空");
-            lock (syncRoot)
+            lock (source.syncRoot)
             {
                 head = source.head;
                 tail = source.tail;
@@ -371,8 +371,8 @@ namespace PelmeRia.Collections
             T result;
             result = default(T);
             // In blocking mode the lock is taken only to check and dequeue. The 100 ms polling
-            // sleep happens outside it so producers can enqueue meanwhile.
-            while (emptyBlock)
+            // sleep happens outside it so producers can enqueue meanwhile. Dispose ends the wait.
+            while (emptyBlock && !isDisposed)
             {
                 lock (syncRoot)
                 {
@@ -382,7 +382,7 @@ namespace PelmeRia.Collections
                         return result;
                     }
                 }
-                while (head == -1)
+                while (head == -1 && !isDisposed)
                     Thread.Sleep(100);
             }
             // Without blocking, an empty or disposed queue yields default(T), which callers cannot
