@@ -34,6 +34,7 @@ namespace PelmeRia.Tests
         public void CookieValuesKeepTheirEqualSignsAndJsonKeysTheirIndent()
         {
             Assert.Equal("YQ==", "tok=YQ==; a=1".ToCookies()["tok"].Value);
+            Assert.Equal(new[] { "a", "b" }, "a=1; b=2;".ToCookies().Keys);
             Assert.Contains("\t\t\"c\":2", "{\"a\":1,\"b\":{\"c\":2}}".FormatJson());
         }
 
@@ -43,6 +44,10 @@ namespace PelmeRia.Tests
             Assert.Equal("&#60;a&#62;", "<a>".NormalToHtmlEscape());
             Assert.Equal("&copy;1 &#38; 2", "©1 & 2".NormalToHtmlEscape().Replace("&#160;", " "));
             Assert.Equal("<b>", "&lt;b&gt;".HtmlEscapeToNormal());
+            // Escaped markup is decoded once, to the escapes it stood for.
+            Assert.Equal("&lt;b&gt;", "&amp;lt;b&amp;gt;".HtmlEscapeToNormal());
+            string text = "Él dijo <\"sí\"> & se fue";
+            Assert.Equal(text, text.NormalToHtmlEscape().HtmlEscapeToNormal());
         }
 
         [Fact]

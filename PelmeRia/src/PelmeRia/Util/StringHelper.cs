@@ -347,101 +347,101 @@ namespace PelmeRia.Util
             // "&" comes first, so the escapes written by the later keys are not escaped again.
             htmlEscape1["&"] = "&#38;";
             htmlEscape1["¡"] = "&iexcl;";
-            htmlEscape1["Á"] = "á";
+            htmlEscape1["Á"] = "&#193;";
             htmlEscape1["&Aacute;"] = "&aacute;";
             htmlEscape1["￠"] = "&cent;";
-            htmlEscape1["Â"] = "â";
+            htmlEscape1["Â"] = "&#194;";
             htmlEscape1["&circ;"] = "&acirc;";
             htmlEscape1["￡"] = "&pound;";
-            htmlEscape1["Ã"] = "ã";
+            htmlEscape1["Ã"] = "&#195;";
             htmlEscape1["&Atilde;"] = "&atilde;";
             htmlEscape1["¤"] = "&curren;";
-            htmlEscape1["Ä"] = "ä";
+            htmlEscape1["Ä"] = "&#196;";
             htmlEscape1["&Auml"] = "&auml;";
             htmlEscape1["￥"] = "&yen;";
-            htmlEscape1["Å"] = "å";
+            htmlEscape1["Å"] = "&#197;";
             htmlEscape1["&ring;"] = "&aring;";
             htmlEscape1["|"] = "&brvbar;";
-            htmlEscape1["Æ"] = "æ";
+            htmlEscape1["Æ"] = "&#198;";
             htmlEscape1["&AElig;"] = "&aelig;";
             htmlEscape1["§"] = "&sect;";
-            htmlEscape1["Ç"] = "ç";
+            htmlEscape1["Ç"] = "&#199;";
             htmlEscape1["&Ccedil;"] = "&ccedil;";
             htmlEscape1["¨"] = "&uml;";
-            htmlEscape1["È"] = "è";
+            htmlEscape1["È"] = "&#200;";
             htmlEscape1["&Egrave;"] = "&egrave;";
             htmlEscape1["©"] = "&copy;";
-            htmlEscape1["É"] = "é";
+            htmlEscape1["É"] = "&#201;";
             htmlEscape1["&Eacute;"] = "&eacute;";
             htmlEscape1["ª"] = "&ordf;";
-            htmlEscape1["Ê"] = "ê";
+            htmlEscape1["Ê"] = "&#202;";
             htmlEscape1["&Ecirc;"] = "&ecirc;";
             htmlEscape1["«"] = "&laquo;";
-            htmlEscape1["Ë"] = "ë";
+            htmlEscape1["Ë"] = "&#203;";
             htmlEscape1["&Euml;"] = "&euml;";
             htmlEscape1["¬"] = "&not;";
-            htmlEscape1["Ì"] = "ì";
+            htmlEscape1["Ì"] = "&#204;";
             htmlEscape1["&Igrave;"] = "&igrave;";
             htmlEscape1["/x7f"] = "&shy;";
-            htmlEscape1["Í"] = "í";
+            htmlEscape1["Í"] = "&#205;";
             htmlEscape1["&Iacute;"] = "&iacute;";
             htmlEscape1["®"] = "&reg;";
-            htmlEscape1["Î"] = "î";
+            htmlEscape1["Î"] = "&#206;";
             htmlEscape1["&Icirc;"] = "&icirc;";
             htmlEscape1["ˉ"] = "&macr;";
-            htmlEscape1["Ï"] = "ï";
+            htmlEscape1["Ï"] = "&#207;";
             htmlEscape1["&Iuml;"] = "&iuml;";
             htmlEscape1["°"] = "&deg;";
-            htmlEscape1["Ð"] = "ð";
+            htmlEscape1["Ð"] = "&#208;";
             htmlEscape1["&ETH;"] = "&ieth;";
             htmlEscape1["±"] = "&plusmn;";
-            htmlEscape1["Ñ"] = "ñ";
+            htmlEscape1["Ñ"] = "&#209;";
             htmlEscape1["&Ntilde;"] = "&ntilde;";
             htmlEscape1["²"] = "&sup2;";
-            htmlEscape1["Ò"] = "ò";
+            htmlEscape1["Ò"] = "&#210;";
             htmlEscape1["&Ograve;"] = "&ograve;";
             htmlEscape1["³"] = "&sup3;";
-            htmlEscape1["Ó"] = "ó";
+            htmlEscape1["Ó"] = "&#211;";
             htmlEscape1["&Oacute;"] = "&oacute;";
             htmlEscape1["′"] = "&acute;";
-            htmlEscape1["Ô"] = "ô";
+            htmlEscape1["Ô"] = "&#212;";
             htmlEscape1["&Ocirc;"] = "&ocirc;";
             htmlEscape1["μ"] = "&micro;";
-            htmlEscape1["Õ"] = "õ";
+            htmlEscape1["Õ"] = "&#213;";
             htmlEscape1["&Otilde;"] = "&otilde;";
             htmlEscape1["¶"] = "&para;";
-            htmlEscape1["Ö"] = "ö";
+            htmlEscape1["Ö"] = "&#214;";
             htmlEscape1["&Ouml;"] = "&ouml;";
             htmlEscape1["·"] = "&middot;";
             // The same key is assigned twice in a row, so only the second value is kept.
             htmlEscape1["&times;"] = "÷";
             htmlEscape1["&times;"] = "&divide;";
             htmlEscape1["¸"] = "&cedil;";
-            htmlEscape1["Ø"] = "ø";
+            htmlEscape1["Ø"] = "&#216;";
             htmlEscape1["&Oslash;"] = "&oslash;";
             htmlEscape1["¹"] = "&sup1;";
-            htmlEscape1["Ù"] = "ù";
+            htmlEscape1["Ù"] = "&#217;";
             htmlEscape1["&Ugrave;"] = "&ugrave;";
             htmlEscape1["º"] = "&ordm;";
-            htmlEscape1["Ú"] = "ú";
+            htmlEscape1["Ú"] = "&#218;";
             htmlEscape1["&Uacute;"] = "&uacute;";
             htmlEscape1["»"] = "&raquo;";
-            htmlEscape1["Û"] = "û";
+            htmlEscape1["Û"] = "&#219;";
             htmlEscape1["&Ucirc;"] = "&ucirc;";
             htmlEscape1["¼"] = "&frac14;";
-            htmlEscape1["Ü"] = "ü";
+            htmlEscape1["Ü"] = "&#220;";
             htmlEscape1["&Uuml;"] = "&uuml;";
             htmlEscape1["½"] = "&frac12;";
-            htmlEscape1["Ý"] = "ý";
+            htmlEscape1["Ý"] = "&#221;";
             htmlEscape1["&Yacute;"] = "&yacute;";
             htmlEscape1["¾"] = "&frac34;";
-            htmlEscape1["Þ"] = "þ";
+            htmlEscape1["Þ"] = "&#222;";
             htmlEscape1["&THORN;"] = "&thorn;";
             htmlEscape1["¿"] = "&iquest;";
-            htmlEscape1["ß"] = "ÿ";
+            htmlEscape1["ß"] = "&#223;";
             htmlEscape1["&szlig;"] = "&yuml;";
             htmlEscape1["À"] = "&Agrave;";
-            htmlEscape1["à"] = "　";
+            htmlEscape1["à"] = "&#224;";
             // Assigning an existing key replaces its value. For the quote, ampersand, angle
             // brackets and space, the numeric forms set a few lines below are the ones that stay.
             htmlEscape1["\""] = "&quot;";
@@ -458,10 +458,13 @@ namespace PelmeRia.Util
             // This table maps escapes back to characters. Most characters appear twice, once under
             // the named form and once under the "&#NNN;" form.
             htmlEscape2["&quot;"] = "\"";
-            htmlEscape2["&amp;"] = "&";
             htmlEscape2["&lt;"] = "<";
             htmlEscape2["&gt;"] = ">";
             htmlEscape2["&nbsp;"] = " ";
+            htmlEscape2["&#34;"] = "\"";
+            htmlEscape2["&#60;"] = "<";
+            htmlEscape2["&#62;"] = ">";
+            htmlEscape2["&#160;"] = " ";
             htmlEscape2["&iexcl;"] = "¡";
             htmlEscape2["&Aacute;"] = "Á";
             htmlEscape2["&aacute;"] = "á";
@@ -652,6 +655,10 @@ namespace PelmeRia.Util
             htmlEscape2["&agrave;"] = "à";
             htmlEscape2["&#192;"] = "À";
             htmlEscape2["&#224;"] = "à";
+            // The ampersand comes last, so an escaped escape such as "&amp;lt;" is decoded once,
+            // to "&lt;".
+            htmlEscape2["&amp;"] = "&";
+            htmlEscape2["&#38;"] = "&";
         }
         /// <summary>
         /// Html转义符转为字符
@@ -771,12 +778,13 @@ namespace PelmeRia.Util
         public static Dictionary<string, System.Net.Cookie> ToCookies(this string str)
         {
             Dictionary<string, System.Net.Cookie> dic = new Dictionary<string, System.Net.Cookie>();
-            // Every segment must contain '=', or pair[1] throws. This includes an empty segment
-            // after a trailing ';'. A segment is split at its first '=' only.
+            // A segment without '=', such as the empty one after a trailing ';', is skipped. A
+            // segment is split at its first '=' only.
             string[] array = str.Split(';');
             foreach (var item in array)
             {
                 var pair = item.Split(new char[] { '=' }, 2);
+                if (pair.Length < 2) continue;
                 var name = pair[0].Trim();
                 var value = pair[1].Trim();
                 var cookie = new System.Net.Cookie(name, value);
