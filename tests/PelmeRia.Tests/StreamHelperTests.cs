@@ -9,11 +9,22 @@ namespace PelmeRia.Tests
 {
     public class StreamHelperTests
     {
+        /// <summary>
+        /// Hands out at most three bytes a read, as a network stream may.
+        /// </summary>
+        class ShortReadStream : MemoryStream
+        {
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                return base.Read(buffer, offset, System.Math.Min(count, 3));
+            }
+        }
+
         [Fact]
         public void PrimitivesPenBrushAndImageReadBackAsWritten()
         {
             var time = new DateTime(2024, 5, 15, 10, 20, 30, 123);
-            var stream = new MemoryStream();
+            var stream = new ShortReadStream();
             stream.Write(42);
             stream.Write(-1L);
             stream.Write("中文");

@@ -290,9 +290,8 @@ namespace PelmeRia.Util {
             if (stream.CanSeek && stream.Position >= stream.Length)
                 throw new IndexOutOfRangeException();
             byte[] result = new byte[count];
-            // The return count of Stream.Read is ignored, so a short read leaves the tail of the
-            // array as zeros.
-            stream.Read(result, 0, count);
+            // Only a stream that ends early leaves the tail of the array as zeros.
+            stream.ReadBytes(result, 0, count);
             return result;
         }
 
@@ -307,7 +306,7 @@ namespace PelmeRia.Util {
                 throw new IndexOutOfRangeException();
             byte[] result = new byte[count];
             // The count is cast to int, so it must fit in an int.
-            stream.Read(result, 0, (int)count);
+            stream.ReadBytes(result, 0, (int)count);
             return result;
         }
 
@@ -322,7 +321,13 @@ namespace PelmeRia.Util {
         public static byte[] ReadBytes(this Stream stream, byte[] result, int offset, int count) {
             if (stream.CanSeek && stream.Position >= stream.Length)
                 throw new IndexOutOfRangeException();
-            stream.Read(result, offset, count);
+            // A stream may hand out fewer bytes than asked, so reading goes on until count bytes
+            // are in or the stream ends.
+            int read;
+            while (count > 0 && (read = stream.Read(result, offset, count)) > 0) {
+                offset += read;
+                count -= read;
+            }
             return result;
         }
 
@@ -394,7 +399,7 @@ namespace PelmeRia.Util {
                 // length cannot allocate a huge array on a seekable stream.
                 EnsureAvailable(stream, length, 1);
                 var b = new byte[length];
-                stream.Read(b, 0, length);
+                stream.ReadBytes(b, 0, length);
                 // The MemoryStream is not disposed because GDI+ needs the source stream kept open
                 // for the Bitmap's lifetime.
                 var img = new Bitmap(new MemoryStream(b));
