@@ -39,12 +39,16 @@ namespace PelmeRia.Tests
                 view.Columns.Add("Name");
                 form.Controls.Add(view);
                 form.Show();
-                var list = new ListViewDataList<Row>(view);
+                // The list moves here from another view, which then goes away.
+                var old = new ListView();
+                var list = new ListViewDataList<Row>(old);
+                list.SetListView(view);
                 list.AfterRetireveVirtualItem += (row, item, index) =>
                 {
                     item.Text = row.Id.ToString();
                     item.SubItems[1].Text = row.Name;
                 };
+                old.Dispose();
                 list.CreateIndexFor(r => r.Name);
                 Row ten = new Row { Id = 10, Name = "ten" }, nine = new Row { Id = 9, Name = "nine" }, hundred = new Row { Id = 100, Name = "hundred" };
                 list.Add(new[] { ten, nine, hundred });

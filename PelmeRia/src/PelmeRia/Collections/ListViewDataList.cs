@@ -131,6 +131,7 @@ namespace PelmeRia.Collections
                 this.view.RetrieveVirtualItem -= new RetrieveVirtualItemEventHandler(view_RetrieveVirtualItem);
                 this.view.CacheVirtualItems -= new CacheVirtualItemsEventHandler(view_CacheVirtualItems);
                 this.view.ColumnClick -= new ColumnClickEventHandler(view_ColumnClick);
+                this.view.Disposed -= new EventHandler(view_Disposed);
                 _AfterRetireveVirtualItem = null;
             }
 
