@@ -54,6 +54,10 @@ namespace PelmeRia.Tests
             SameColor(Color.White, box.GetPixel(0, 5));
             SameColor(Color.Red, box.GetPixel(2, 20));
             SameColor(Color.Blue, box.GetPixel(37, 20));
+            // 100x50 into the wider 400x100: 200x100 in the middle, white at the sides.
+            box = GdiHelper.BoxFillImage(src, Color.White, new Size(400, 100));
+            SameColor(Color.White, box.GetPixel(50, 50));
+            SameColor(Color.Red, box.GetPixel(150, 50));
         }
 
         [Fact]

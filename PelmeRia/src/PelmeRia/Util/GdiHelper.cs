@@ -512,9 +512,9 @@ namespace PelmeRia.Util
         {
             Bitmap bmpBox = null;
             Graphics g;
-            // The longer source side fills the target and the other side is centred. For example,
-            // 400x200 into 100x100 gives a 50 px tall image at y = 25.
-            if (bmp.Width > bmp.Height)
+            // The source side that is longer in proportion to the target fills it and the other
+            // side is centred. For example, 400x200 into 100x100 gives a 50 px tall image at y = 25.
+            if ((long)bmp.Width * size.Height > (long)bmp.Height * size.Width)
             {
                 bmpBox = new Bitmap(size.Width, size.Height);
                 g = Graphics.FromImage(bmpBox);
