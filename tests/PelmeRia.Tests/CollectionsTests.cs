@@ -143,6 +143,11 @@ namespace PelmeRia.Tests
             Assert.Equal(new[] { "0-10[10]", "0-20[20]", "30-35[5]", "33-35[2]" }, modified);
             Assert.Null(ranges.GetRange(21));
             Assert.False(ranges.HasSize(21));
+
+            // Ranges made while the given sequence is read are handed out from both orders alike.
+            ranges = new ReusableRange(new[] { 5 }.Select(n => new Range(0, n)));
+            Assert.Equal(5L, ranges.GetRange(5).Size);
+            Assert.Equal(0, ranges.Count);
         }
 
         [Fact]

@@ -54,10 +54,10 @@ namespace PelmeRia.Collections
         {
             // Both lists hold the same Range instances, one ordered by Start and one by Size;
             // every removal must hit both. Unlike SetRange, nothing is merged or filtered here,
-            // and ranges is enumerated twice.
+            // and ranges is enumerated once.
             Frees_Size.AddRange(ranges);
             Frees_Size.SortBySize();
-            Frees_Position.AddRange(ranges);
+            Frees_Position.AddRange(Frees_Size);
             Frees_Position.SortByPosition();
         }
         /// <summary>
