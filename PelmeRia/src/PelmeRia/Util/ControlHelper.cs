@@ -970,8 +970,8 @@ namespace PelmeRia.Util
             // prefixed by the assembly full name. Ancestors with blank names are skipped. For
             // example, form "MainForm", an unnamed panel and text box "txtUser" give
             // "<assembly>.MainForm.txtUser". Two controls with the same named path share one
-            // record.
-            return name.GetHashCode();
+            // record. The hash is taken from the path's MD5, so it is the same on every runtime.
+            return Convert.ToInt32(EncryptHelper.MD5Encrypt(name).Substring(0, 8), 16);
         }
 
       
