@@ -543,7 +543,7 @@ namespace SyneMex.Models
                 PolygonHelper pol = new PolygonHelper(vectorList);
 
                 // The point is placed with the evaporating temperature on x and the condensing
-                // temperature on y, using the converted values still held in S5/S10.
+                // temperature on y, using the caller's S5/S10, which are restored by then.
                 bool insideVector = pol.insidePolygon(new Vector(S10, S5));
                 if (!insideVector)
                 {

@@ -561,8 +561,8 @@ namespace SyneMex.Models
       if (envelope != null)
       {
         PolygonHelper polygonHelper = new PolygonHelper(envelope);
-        // The point is tested as (evaporating, condensing), using the adjusted S10 and S5 that are
-        // still in place when isLimited runs.
+        // The point is tested as (evaporating, condensing), using the caller's S10 and S5, which
+        // are restored before isLimited runs.
         if (!polygonHelper.insidePolygon(new Vector(this.S10, this.S5)))
         {
           hardLimit = 1;
